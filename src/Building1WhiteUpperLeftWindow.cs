@@ -1,0 +1,56 @@
+using UnityEngine;
+
+/// <summary>
+/// Upper window that breaks when hit by shots or moving objects. Only a live bullet also reports an
+/// upper window shot to the loader.
+/// </summary>
+public class Building1WhiteUpperLeftWindow : MonoBehaviour
+{
+    public Loader loaderRef;
+    private bool bulletHit;
+    private int rotationDirection;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+        bulletHit = false;
+    }
+
+    /***** Utility Functions *****/
+    void OnTriggerEnter(Collider otherObject)
+    {
+        if (otherObject.CompareTag(Loader.bulletTag) || otherObject.CompareTag(Loader.bulletAfterDiedTag) || otherObject.CompareTag(Loader.airplaneTag) || otherObject.CompareTag(Loader.meteorTag) || otherObject.CompareTag(Loader.WOTag) || otherObject.CompareTag(Loader.WOMoving2Tag) || otherObject.CompareTag(Loader.WOMoving4Tag))
+        {
+            if (!bulletHit)
+            {
+                // The check starts 2 s after the hit and repeats every 2 s.
+                InvokeRepeating("BulletHitCheckPosition", 2.0f, 2.0f);
+                bulletHit = true;
+                // utilize public function in Loader.cs
+                loaderRef.windowCrashStuff(transform.position, rotationDirection);
+
+                // The upper window shot is counted only for live bullets and only on the first
+                // hit, because the bulletHit guard wraps this block.
+                if (otherObject.CompareTag(Loader.bulletTag))
+                {
+                    // utilize public function in Loader.cs
+                    loaderRef.ShotUpperWindow();
+                    loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
+                }
+            }
+        }
+    }
+
+    /// <summary>
+    /// Clears the flag once the window is more than 15 units behind the player, e.g. at z 84 with
+    /// the player at 100.
+    /// </summary>
+    void BulletHitCheckPosition()
+    {
+        if (transform.position.z < Loader.playerZPositionInt - 15)
+        {
+            bulletHit = false;
+            CancelInvoke("BulletHitCheckPosition");
+        }
+    }
+}

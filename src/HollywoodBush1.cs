@@ -1,0 +1,127 @@
+using UnityEngine;
+
+/// <summary>
+/// Bush that a runner hit sets on fire. Projectiles only count once until the bush passes behind
+/// the player.
+/// </summary>
+public class HollywoodBush1 : MonoBehaviour
+{
+    //need to know when the bullet has hit the bush - by collision
+    //should be able to take more than one hit without particle system going off
+    //activate the particle system for the fire
+
+
+    public GameObject characterPlaceHolderObject;
+    public GameObject pinsPlaceHolderObject;
+    public GameObject uniPlaceHolderObject;
+
+    public Loader loaderRef;
+    public GameObject explosion;
+    public GameObject fire;
+    public Rigidbody rb;
+
+    public AudioClip explosionSound;//sound of the character hitting the bush
+    public AudioClip hitSound;//sound of the bullet hitting the bush
+
+    GameObject fireGO;
+
+    /// <summary>
+    /// Neither playerHit nor the fire is ever reset in this class.
+    /// </summary>
+    bool playerHit;
+    bool bulletHit;
+
+    Vector3 transPos;
+
+    // Use this for initialization
+    void Start()
+    {
+        rb = GetComponent<Rigidbody>();
+        rb.isKinematic = true;
+
+        playerHit = false;
+        bulletHit = false;
+    }
+
+    void OnTriggerEnter(Collider otherObject)
+    {
+        if(otherObject.CompareTag(Loader.airplaneTag)
+            || otherObject.CompareTag(Loader.playerTag)
+            || otherObject.CompareTag(Loader.bulletTag)
+            || otherObject.CompareTag(Loader.meteorTag)
+            || otherObject.CompareTag(Loader.WOTag)
+            || otherObject.CompareTag(Loader.WOMoving2Tag)
+            || otherObject.CompareTag(Loader.WOMoving4Tag)
+            || otherObject.CompareTag(Loader.WOMoving6Tag))
+        {
+            // Any listed contact lets physics move the bush. Nothing shown makes it kinematic
+            // again.
+            rb.isKinematic = false;
+        }
+
+        //Need to destroy the player, create an explosion
+        //and set the activeself boolean to false, and SetActive false for the GameObject
+        if (otherObject.CompareTag(Loader.playerTag))
+        {
+            if (!playerHit)
+            {
+                characterPlaceHolderObject.SetActive(false);
+                uniPlaceHolderObject.SetActive(false);
+                pinsPlaceHolderObject.SetActive(false);
+
+                PlayerController.playerDead = true;
+
+                transPos = transform.position;
+
+                Instantiate(explosion, new Vector3(transPos.x, transPos.y + 0.5f, transPos.z), transform.rotation);
+                // The fire is created on every player hit, but playerHit limits that to once.
+                fireGO = Instantiate(fire, new Vector3(transPos.x,transPos.y+0.05f,transPos.z), Quaternion.Euler(270f,0f,0f));
+                
+                InvokeRepeating("UpdateFireLocation",0.0f,0.02f);
+
+                AudioSource.PlayClipAtPoint(explosionSound, transPos);
+
+
+                //Let the loader do its work
+                loaderRef.playerDiedInstantiatePinsAndUni();
+                loaderRef.RanIntoTreeOrBush();
+
+                playerHit = true;
+
+            }
+        }
+
+        if (otherObject.CompareTag(Loader.bulletTag))
+        {
+            loaderRef.removeKinematicFromBullet(otherObject.transform.parent.name);
+
+            AudioSource.PlayClipAtPoint(hitSound, transform.position);
+
+            // Sound plays on every projectile hit, but the loader counts a hit only once per pass.
+            if (!bulletHit)
+            {
+                // First check after 2 s, then once a second.
+                InvokeRepeating("BulletHitCheckPosition", 2f, 1f);
+                bulletHit = true;
+                loaderRef.HitTreesAndBushesWithPin();
+            }
+        }
+    }
+
+    void BulletHitCheckPosition()
+    {
+        // Fifteen units behind the player, e.g. a player at z 200 clears the flag once the bush is
+        // below z 185.
+        if (transform.position.z < Loader.playerZPositionInt - 15)
+        {
+            bulletHit = false;
+            CancelInvoke("BulletHitCheckPosition");
+        }
+    }
+
+    void UpdateFireLocation ()
+    { 
+        transPos = transform.position;
+        fireGO.transform.localPosition = new Vector3(transPos.x,transPos.y+0.05f, transPos.z);
+    }
+}

@@ -1,0 +1,22 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class RestorePurchasesButton : MonoBehaviour 
+{
+	public void RestorePurchasesButtonPress()
+	{
+		SettingsPanelController.restorePurchasesButtonPressed = true;
+		// Started by name, so renaming RestoreFunction breaks this call without a compile error.
+		StartCoroutine ("RestoreFunction");
+	}
+
+	IEnumerator RestoreFunction()
+	{
+		AndroidInAppPurchaseManager.Client.Connect ();
+		// The flag is cleared in the same frame as Connect, before the coroutine yields.
+		SettingsPanelController.restorePurchasesButtonPressed = false;
+		yield return null;
+	}
+}

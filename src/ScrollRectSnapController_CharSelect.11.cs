@@ -1,0 +1,517 @@
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.SceneManagement;
+using UnityEngine.Advertisements;
+
+public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
+
+	void Awake() {
+
+		// The info panels and the count text start hidden every time the screen wakes, whatever
+		// state they were saved in.
+		pigInfoPanel.SetActive (false);
+		secretUnlockCharInfoPanel.SetActive (false);
+		charCountText.gameObject.SetActive (false);
+
+		charSelectorOpen = false;
+
+		buttonArrayLength = buttonArray.Length;
+		buttonArrayLengthUnicycles = buttonArrayUnicycles.Length;
+
+		// Each distance array has one slot per button, sized from the lengths cached just above.
+		// The button arrays must therefore not change size after Awake.
+		distanceToCenterArray = new float[buttonArrayLength];
+		distanceToCenterArrayUnicycles = new float[buttonArrayLengthUnicycles];
+
+		lockedArrayLength = lockedArray.Length;
+
+		// The button spacing is taken from the first two buttons only, so every button is assumed
+		// to sit the same distance from its neighbour. For example, anchored x values of 0 and 250
+		// give 250, and so do -250 and 0 because of the absolute value. The array needs at least
+		// two buttons. The result is cast to int, so a gap of 249.6 becomes 249.
+		buttonDistance = ((int)Mathf.Abs (buttonArray [1].GetComponent <RectTransform> ().anchoredPosition.x - buttonArray [0].GetComponent <RectTransform> ().anchoredPosition.x));
+
+		SerializeCharacterLoad ();
+
+		SerializeUnicycleLoad ();
+
+		//the first two characters are always available
+		lockedArray [0] = 1;
+		lockedArray [1] = 1;
+
+		// Pig ownership is read from slot 2 after the load. It is a copy taken once here, so it
+		// will not follow later changes to lockedArray[2].
+		if (lockedArray [2] == 1) {
+			pigOwned = true;
+		} else {
+			pigOwned = false;
+		}
+
+		//the first unicycle is always available
+		lockedUnicycleArray [0] = 1;
+
+
+		//for storing the default unicycle prefab selection
+		currentUnicyclePrefabSelection = uniPrefab4;
+
+
+		//for storing the default juggling object selection
+		currentJugglingObjectSelection = 0;
+
+		// The static selections are reset to the defaults before the Stuff and Selection loads.
+		// Any saved values those loads write are therefore not overwritten afterwards.
+		characterStatic = 0;
+		jugglingObjectsStatic = 0;
+		unicycleStatic = 0;
+
+		SerializeCharacterStuffLoad ();
+		SerializeUnicycleStuffLoad ();
+
+		SerializeUnicycleSelectionLoad ();
+
+		//resets the TryItOut flags in the first game of the session when the unicycle isn't owned
+		if (LoadingVariables.gameCounterThisSession == 0 && lockedUnicycleArray [1] == 0) { 
+			PlayerPrefs.SetInt ("TryItOutWoodenUni", 0);
+			PlayerPrefs.Save ();
+		}
+
+		if (LoadingVariables.gameCounterThisSession == 0 && lockedUnicycleArray [2] == 0) {
+			PlayerPrefs.SetInt ("TryItOutGoldenUni", 0);
+			PlayerPrefs.Save ();
+		}
+	}
+
+	/// <summary>
+	/// Each price is looked up by product id through the Google Play inventory, so the text comes
+	/// in the device's currency and format. The ids must stay the same as the ones passed to
+	/// purchase in BuyStandardCharacterButtonPressAndPause.
+	/// </summary>
+	void FetchLocalPrices() {
+
+		//fetch current prices from google play (so it will be in the device's local language and currency and stuff)
+		localPriceAbe = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.abe").LocalizedPrice;
+		localPriceAlien = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.alien").LocalizedPrice;
+		localPriceArmyDude = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.armydude1").LocalizedPrice;
+		localPriceBaby = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.baby").LocalizedPrice;
+		localPriceBasketball = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.basketball").LocalizedPrice;
+		localPriceBot = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.bot").LocalizedPrice;
+		localPriceCaveman = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.caveman").LocalizedPrice;
+		localPriceChicken = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.chicken").LocalizedPrice;
+		localPriceClown = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.clown").LocalizedPrice;
+		localPriceConstruction = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.construction").LocalizedPrice;
+		localPriceCook = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.cook").LocalizedPrice;
+		localPriceCoyote = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.coyote").LocalizedPrice;
+		localPriceCreepyClown = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.creepyclown").LocalizedPrice;
+		localPriceDentist = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.dentist").LocalizedPrice;
+		localPriceDetective = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.detective").LocalizedPrice;
+		localPriceDisco = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.disco").LocalizedPrice;
+		localPriceDog = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.dog").LocalizedPrice;
+		localPriceElvis = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.superstar").LocalizedPrice;
+		localPriceEskimo = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.eskimo").LocalizedPrice;
+		localPriceFootballer = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.footballer").LocalizedPrice;
+		localPriceGenghis = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.genghis").LocalizedPrice;
+		localPriceGolfer = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.golfer").LocalizedPrice;
+		localPriceHipster = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.hipster").LocalizedPrice;
+		localPriceHockey = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.hockey").LocalizedPrice;
+		localPriceHorse = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.horse").LocalizedPrice;
+		localPriceJudge = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.judge").LocalizedPrice;
+		localPriceKona = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.kona").LocalizedPrice;
+		localPriceKyleTheLlama = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.kylethellama").LocalizedPrice;
+		localPriceLibrarian = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.librarian").LocalizedPrice;
+		localPriceLifeguard = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.lifeguard").LocalizedPrice;
+		localPriceLuchador = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.luchador").LocalizedPrice;
+		localPriceMagician = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.magician").LocalizedPrice;
+		localPriceMammoth = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.mammoth").LocalizedPrice;
+		localPriceMime = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.mime").LocalizedPrice;
+		localPriceMonkey = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.monkey").LocalizedPrice;
+		localPriceMountainMan = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.mountainman").LocalizedPrice;
+		localPriceMuscles = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.muscles").LocalizedPrice;
+		localPriceNapoleon = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.napoleon").LocalizedPrice;
+		localPriceNinja = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.ninja").LocalizedPrice;
+		localPricePenguin = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.penguin").LocalizedPrice;
+		localPricePig = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.pig").LocalizedPrice;
+		localPricePingPong = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.pingpong").LocalizedPrice;
+		localPricePlumber = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.plumber").LocalizedPrice;
+		localPricePugW = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.pugw").LocalizedPrice;
+		localPriceRat = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.rat").LocalizedPrice;
+		localPriceRobber = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.robbert").LocalizedPrice;
+		localPriceRobinHood = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.robinhood").LocalizedPrice;
+		localPriceSaber = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.saber").LocalizedPrice;
+		localPriceSamurai = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.samurai").LocalizedPrice;
+		localPriceSheep = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.sheep").LocalizedPrice;
+		localPriceSnorkeler = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.snorkeler").LocalizedPrice;
+		localPriceSoccer = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.soccer").LocalizedPrice;
+		localPriceSombrero = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.sombrero").LocalizedPrice;
+		localPriceSquirrel = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.squirrel").LocalizedPrice;
+		localPriceSurfer = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.surfer").LocalizedPrice;
+		localPriceTennis = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.tennis").LocalizedPrice;
+		localPriceTrex = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.rex").LocalizedPrice;
+		localPriceTricer = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.tricer").LocalizedPrice;
+		localPriceUnicorn = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.unicorn").LocalizedPrice;
+		localPriceWizard = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.wizard").LocalizedPrice;
+		localPriceWolf = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.wolf").LocalizedPrice;
+		localPriceYesMan = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.yesman").LocalizedPrice;
+
+		// The unicycle prices use the same lookup as the characters. Each id must match the id
+		// used when buying, or the price shown and the purchase will belong to different products.
+		localPriceWoodenUni = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.woodenuni").LocalizedPrice;
+		localPriceGoldenUni = AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails ("com.quavoro.supermadcow.goldenuni").LocalizedPrice;
+
+		// Prices are matched by substring, so any string containing both "0.99" and "$" is
+		// replaced. That also matches larger prices such as "10.99 $", because it contains "0.99".
+		// The replacement is a fixed display string and is not read back from the store. Purchases
+		// still go through the product id.
+		if (localPricePig.Contains ("0.99") && localPricePig.Contains ("$")) {
+			localPricePig = "2.99 $";
+		}
+
+		if (localPriceWoodenUni.Contains ("0.99") && localPriceWoodenUni.Contains ("$")) {
+			localPriceWoodenUni = "1.99 $";
+		}
+
+		if (localPriceGoldenUni.Contains ("0.99") && localPriceGoldenUni.Contains ("$")) {
+			localPriceGoldenUni = "1.99 $";
+		}
+	}
+
+	void OnEnable() {
+		
+		// The shaders are looked up by name on every enable. They must be included in the build,
+		// or Shader.Find returns null.
+		mobileDiffuseShader = Shader.Find ("Mobile/Diffuse");
+		unlitShader = Shader.Find ("Mobile/VertexLit");
+		transparentShader = Shader.Find ("Legacy Shaders/Transparent/Bumped Diffuse");
+
+		// Lock visuals refresh immediately and then every second. OnDisable cancels this, so
+		// disabling the object is the only way to stop it.
+		InvokeRepeating ("CheckIfLocked", 0f, 1f);
+
+		beginningCoinCount = CoinStuff.coinCount;
+
+		// Prices are fetched only while localPriceAlien is still null, so normally only the first
+		// enable queries the store. If the store returned null for that product, every enable
+		// would fetch again. The other prices are never checked here.
+		if (localPriceAlien == null) {
+			FetchLocalPrices();
+		}
+			
+		// The buy flag is cleared on each enable, so a purchase started before the screen was
+		// hidden does not count as pressed when it reopens.
+		pressedBuyButton = false;
+
+		scrollRectTurnedOn = true;
+	}
+
+	/// <summary>
+	/// Both repeating calls are cancelled by name. The names must match the method names exactly,
+	/// or the cancel does nothing and the call keeps running while the screen is hidden.
+	/// </summary>
+	void OnDisable() {
+		CancelInvoke ("CheckIfLocked");
+		CancelInvoke ("CoinCountSaver");
+	}
+
+	/// <summary>
+	/// Coins are saved only when the count differs from the value captured in OnEnable. A count
+	/// that changes and then returns to its starting value is not saved.
+	/// </summary>
+	void CoinCountSaver() {
+		currentCoinCount = CoinStuff.coinCount;
+		if (currentCoinCount != beginningCoinCount) {
+			CoinStuff.CoinStuffSave ();
+		}
+	}
+
+
+	/// <summary>
+	/// Items read 0 as locked (layer 8) and 1 as owned (layer 0). Any other value leaves that
+	/// item's layer and shader as they were. Each loop is bounded by the button count, so the
+	/// locked arrays must be at least that long.
+	/// </summary>
+	void CheckIfLocked() {
+
+		//character selector:
+		for (int i = 0; i < buttonArrayLength; i++) {
+			if (lockedArray [i] == 0) {
+				SetLayerAndShaderRecursively(playerArray [i], 8);
+			} else if (lockedArray [i] == 1) {
+				SetLayerAndShaderRecursively(playerArray [i], 0);
+			} 
+		}
+
+		for (int w = 0; w < buttonArrayLengthUnicycles; w++) {
+			if (lockedUnicycleArray [w] == 0) {
+				SetLayerAndShaderRecursively(unicycleArray [w], 8);
+			} else if (lockedUnicycleArray [w] == 1) {
+				SetLayerAndShaderRecursively(unicycleArray [w], 0);
+			} 
+		}
+	}
+
+	/// <summary>
+	/// Only the case numbers listed start a purchase. Any other minButtonNumber, such as 11 or 28,
+	/// still shows and hides the preloader but buys nothing. Each case number is the button index
+	/// the player stopped on, so reordering buttons means updating these cases and the matching
+	/// product ids.
+	/// </summary>
+	IEnumerator BuyStandardCharacterButtonPressAndPause() {
+						// The preloader is shown before the purchase call so the player sees
+						// feedback at once.
+						AndroidNativeUtility.ShowPreloader("Working","Please wait just a moment.");
+
+						switch (minButtonNumber) {
+						case 3:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.rex");
+							break;
+
+						case 4:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.kylethellama");
+							break;
+
+						case 5:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.squirrel");
+							break;
+
+						case 6:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.robbert");
+							break;
+
+						case 7:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.armydude1");
+							break;
+
+						case 8:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.caveman");
+							break;
+
+						case 9:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.mime");
+							break;
+
+						case 10:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.mountainman");
+							break;
+
+						case 12:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.ninja");
+							break;
+
+						case 13:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.golfer");
+							break;
+
+						case 14:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.chicken");
+							break;
+
+						case 15:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.cook");
+							break;
+
+						case 16:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.genghis");
+							break;
+
+						case 17:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.baby");
+							break;
+
+						case 18:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.footballer");
+							break;
+
+						case 19:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.unicorn");
+							break;
+
+						case 20:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.alien");
+							break;
+
+						case 21:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.dog");
+							break;
+
+						case 22:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.luchador");
+							break;
+
+						case 23:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.magician");
+							break;
+
+						case 24:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.clown");
+							break;
+
+						case 25:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.creepyclown");
+							break;
+
+						case 26:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.bot");
+							break;
+
+						case 27:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.rat");
+							break;
+
+						case 29:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.construction");
+							break;
+
+						case 30:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.detective");
+							break;
+
+						case 31:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.penguin");
+							break;
+
+						case 32:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.disco");
+							break;
+
+						case 33:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.wolf");
+							break;
+
+						case 34:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.yesman");
+							break;
+
+						case 35:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.wizard");
+							break;
+
+						case 36:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.samurai");
+							break;
+
+						case 37:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.pingpong");
+							break;
+
+						case 38:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.superstar");
+							break;
+
+						case 39:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.hockey");
+							break;
+
+						case 40:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.sheep");
+							break;
+
+						case 41:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.robinhood");
+							break;
+
+						case 42:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.soccer");
+							break;
+
+						case 43:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.coyote");
+							break;
+
+						case 44:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.judge");
+							break;
+
+						case 45:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.dentist");
+							break;
+
+						case 46:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.basketball");
+							break;
+
+						case 47:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.eskimo");
+							break;
+
+						case 48:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.hipster");
+							break;
+
+						case 49:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.tennis");
+							break;
+
+						case 50:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.plumber");
+							break;
+
+						case 66:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.lifeguard");
+							break;
+
+						case 67:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.kona");
+							break;
+
+						case 68:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.muscles");
+							break;
+
+						case 69:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.surfer");
+							break;
+
+						case 77:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.snorkeler");
+							break;
+
+						case 78:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.tricer");
+							break;
+
+						case 79:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.sombrero");
+							break;
+
+						case 80:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.monkey");
+							break;
+
+						case 81:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.saber");
+							break;
+
+						case 82:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.abe");
+							break;
+
+						case 83:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.librarian");
+							break;
+
+						case 84:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.napoleon");
+							break;
+
+						case 85:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.mammoth");
+							break;
+
+						case 86:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.pugw");
+							break;
+
+						case 87:
+							GameBillingManagerExamplePelranix.purchase("com.quavoro.supermadcow.horse");
+							break;
+						}
+
+						// The preloader is hidden as soon as the purchase call returns, in the
+						// same frame, before the single yield. Any wait for the store result has
+						// to be handled outside this coroutine.
+						AndroidNativeUtility.HidePreloader ();
+						yield return null;
+	}
+
+}
