@@ -135,3 +135,36 @@ class LockedUnicycles
 	public int goldenUniUnlocked;
 	public int realGoldenUniUnlocked;
 }
+
+/// <summary>
+/// Serializable holder for one chosen index: the character or unicycle selection, and the
+/// character or unicycle the scoring uses.
+/// </summary>
+[System.Serializable]
+class SavedSelection
+{
+	public int selectionSerialized;
+}
+
+/// <summary>
+/// Allows the one save class it is given and nothing else when a save file is read.
+/// </summary>
+sealed class LockedStuffBinder : System.Runtime.Serialization.SerializationBinder
+{
+	private System.Type allowed;
+
+	public LockedStuffBinder(System.Type allowedType)
+	{
+		allowed = allowedType;
+	}
+
+	public override System.Type BindToType(string assemblyName, string typeName)
+	{
+		if (typeName == allowed.FullName)
+		{
+			return allowed;
+		}
+
+		throw new System.Runtime.Serialization.SerializationException("Unexpected type in save file: " + typeName);
+	}
+}

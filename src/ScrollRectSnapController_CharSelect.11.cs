@@ -4,6 +4,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.SceneManagement;
 using UnityEngine.Advertisements;
+using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization.Formatters.Binary;
 
 public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 
@@ -248,6 +251,148 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 				SetLayerAndShaderRecursively(unicycleArray [w], 0);
 			} 
 		}
+	}
+
+	/// <summary>
+	/// Like SetLayerPMRecursively, and each renderer below takes the lit shader when owned (layer 0)
+	/// or the unlit one when locked (layer 8).
+	/// </summary>
+	void SetLayerAndShaderRecursively(GameObject gameobj, int layerNumber) {
+		if (gameobj == null)
+			return;
+		foreach (Transform transform in gameobj.GetComponentsInChildren<Transform>(true)) {
+			transform.gameObject.layer = layerNumber;
+		}
+		foreach (Renderer renderer in gameobj.GetComponentsInChildren<Renderer>(true)) {
+			renderer.material.shader = (layerNumber == 8) ? unlitShader : mobileDiffuseShader;
+		}
+	}
+
+	/// <summary>
+	/// lockedArray index to LockedCharacters field: the fields' own order up to 85, then the pug
+	/// whisperer (86) and the horse (87), whose fields stand further down.
+	/// </summary>
+	static FieldInfo[] LockedCharacterFields() {
+		List<FieldInfo> fields = new List<FieldInfo> (typeof(LockedCharacters).GetFields ());
+		fields.Sort ((a, b) => a.MetadataToken.CompareTo (b.MetadataToken));
+		fields = fields.GetRange (0, 86);
+		fields.Add (typeof(LockedCharacters).GetField ("pugWUnlocked"));
+		fields.Add (typeof(LockedCharacters).GetField ("horseUnlocked"));
+		return fields.ToArray ();
+	}
+
+	static void SaveToFile(string fileName, object data) {
+		BinaryFormatter bf = new BinaryFormatter ();
+		FileStream saveFile = File.Create (Application.persistentDataPath + fileName);
+		bf.Serialize (saveFile, data);
+		saveFile.Close ();
+	}
+
+	/// <summary>
+	/// Null when there is no save file yet.
+	/// </summary>
+	static T LoadFromFile<T>(string fileName) where T : class {
+		if (!File.Exists (Application.persistentDataPath + fileName)) {
+			return null;
+		}
+		BinaryFormatter bf = new BinaryFormatter ();
+		// The binder accepts only T, so any other type in the file throws.
+		bf.Binder = new LockedStuffBinder (typeof(T));
+		FileStream saveFile = File.Open (Application.persistentDataPath + fileName, FileMode.Open);
+		T data = (T)bf.Deserialize (saveFile);
+		saveFile.Close ();
+		return data;
+	}
+
+	public static void SerializeCharacterSave() {
+		LockedCharacters data = new LockedCharacters ();
+		FieldInfo[] fields = LockedCharacterFields ();
+		for (int i = 0; i < fields.Length; i++) {
+			fields [i].SetValue (data, lockedArray [i]);
+		}
+		SaveToFile ("/lockedCharacters.smc", data);
+	}
+
+	public static void SerializeCharacterLoad() {
+		FieldInfo[] fields = LockedCharacterFields ();
+		lockedArray = new int[fields.Length];
+		LockedCharacters data = LoadFromFile<LockedCharacters> ("/lockedCharacters.smc");
+		for (int i = 0; data != null && i < fields.Length; i++) {
+			lockedArray [i] = (int)fields [i].GetValue (data);
+		}
+	}
+
+	public static void SerializeUnicycleSave() {
+		LockedUnicycles data = new LockedUnicycles ();
+		data.standardUniUnlocked = lockedUnicycleArray [0];
+		data.goldenUniUnlocked = lockedUnicycleArray [1];
+		data.realGoldenUniUnlocked = lockedUnicycleArray [2];
+		SaveToFile ("/lockedUnicycles.smc", data);
+	}
+
+	public static void SerializeUnicycleLoad() {
+		lockedUnicycleArray = new int[3];
+		LockedUnicycles data = LoadFromFile<LockedUnicycles> ("/lockedUnicycles.smc");
+		if (data != null) {
+			lockedUnicycleArray [0] = data.standardUniUnlocked;
+			lockedUnicycleArray [1] = data.goldenUniUnlocked;
+			lockedUnicycleArray [2] = data.realGoldenUniUnlocked;
+		}
+	}
+
+	static void SaveSelection(string fileName, int selection) {
+		SavedSelection data = new SavedSelection ();
+		data.selectionSerialized = selection;
+		SaveToFile (fileName, data);
+	}
+
+	/// <summary>
+	/// With no save file the value held stays.
+	/// </summary>
+	static int LoadSelection(string fileName, int current) {
+		SavedSelection data = LoadFromFile<SavedSelection> (fileName);
+		return (data != null) ? data.selectionSerialized : current;
+	}
+
+	public static void SerializeCharacterSelectionSave(int selection) {
+		SaveSelection ("/characterSelection.smc", selection);
+	}
+
+	/// <summary>
+	/// Fills previousCharacterSelection, and previousUnicycleSelection with it.
+	/// </summary>
+	public static void SerializeCharacterSelectionLoad() {
+		previousCharacterSelection = LoadSelection ("/characterSelection.smc", previousCharacterSelection);
+		SerializeUnicycleSelectionLoad ();
+	}
+
+	public static void SerializeUnicycleSelectionSave(int selection) {
+		SaveSelection ("/unicycleSelection.smc", selection);
+	}
+
+	public static void SerializeUnicycleSelectionLoad() {
+		previousUnicycleSelection = LoadSelection ("/unicycleSelection.smc", previousUnicycleSelection);
+	}
+
+	/// <summary>
+	/// The character's index is both its scoring character and its juggling objects, as the prize
+	/// machine sets them.
+	/// </summary>
+	public static void SerializeCharacterStuffSave(int selection) {
+		SaveSelection ("/characterStuff.smc", selection);
+	}
+
+	public static void SerializeCharacterStuffLoad() {
+		characterStatic = LoadSelection ("/characterStuff.smc", characterStatic);
+		jugglingObjectsStatic = characterStatic;
+	}
+
+	public static void SerializeUnicycleStuffSave(int selection) {
+		SaveSelection ("/unicycleStuff.smc", selection);
+	}
+
+	public static void SerializeUnicycleStuffLoad() {
+		unicycleStatic = LoadSelection ("/unicycleStuff.smc", unicycleStatic);
 	}
 
 	/// <summary>
