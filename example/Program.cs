@@ -29,7 +29,7 @@ public static class Program
     /// <summary>A fresh engine with its scenes, started at PreScene0.</summary>
     public static void Start(string saveFolder)
     {
-        FrameLoop.Reset(saveFolder);
+        FrameLoop.Reset(saveFolder, "Default", "BatterySaver1", "BatterySaver2", "BatterySaver3");
         Scenes.Register();
         SceneManager.LoadScene("PreScene0");
     }
@@ -97,7 +97,7 @@ public static class Program
     {
         foreach (Text t in FrameLoop.FindAll<Text>().Where(t => t.isActiveAndEnabled && t.text.Length > 0))
             Console.WriteLine("text " + t.name + ": " + t.text);
-        foreach (GameObject g in FrameLoop.FindAll<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name.EndsWith("Panel")))
+        foreach (GameObject g in FrameLoop.FindAll<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name.EndsWith("Panel") && !FrameLoop.IsPlaceholder(g)))
             Console.WriteLine("panel " + g.name);
     }
 }

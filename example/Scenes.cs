@@ -71,11 +71,11 @@ public static class Scenes
         Make("bestScoreText", typeof(ScoreTextBest), typeof(Text));
         Make("bestScoreText1", typeof(ScoreTextBest1), typeof(Text));
         Make("coinsToGoText", typeof(CoinsToGoText), typeof(Text));
-        Make("restartButton", typeof(RestartButton), typeof(Button)).SetActive(false);
+        Make("restartButton", typeof(RestartButton), typeof(Button), typeof(Animator));
         Make("gameOverPanel", typeof(GameOverPanelController)).SetActive(false);
         PrizeMachineController prizeMachine = Make("prizeMachine", typeof(PrizeMachineController)).GetComponent<PrizeMachineController>();
         prizeMachine.gameObject.SetActive(false);
-        prizeMachine.giftsArray = Row<Button>("giftsPanel", 10, 90f);
+        prizeMachine.giftsArray = Row<Button>("gifts", 10, 90f);
         ScrollRectSnapController_CharSelect charSelect = Make("charSelectController", typeof(ScrollRectSnapController_CharSelect)).GetComponent<ScrollRectSnapController_CharSelect>();
         charSelect.buttonArray = Row<Button>("scrollPanel", 88, 150f);
         charSelect.nameTextArray = charSelect.buttonArray.Select(b => b.gameObject.AddComponent<Text>()).ToArray();

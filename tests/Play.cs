@@ -24,6 +24,15 @@ public class Play
         Program.Start(Folder);
     }
 
+    /// <summary>A returning player's start: privacy and tutorial seen, on to Scene1's main menu.</summary>
+    public static Play InScene1(string folder = null)
+    {
+        Play play = new Play(folder);
+        PlayerPrefs.SetInt("DataPrivacyPopUpSeenAlready_v3", 1);
+        PlayerPrefs.SetInt("TutorialSeenAlready", 1);
+        return play.Do("frames 400", "call CanvasLoadingController.SetLoadingAnimationEndedTrue", "frames 20");
+    }
+
     static void RestoreStatics()
     {
         IEnumerable<FieldInfo> fields = typeof(Loader).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)

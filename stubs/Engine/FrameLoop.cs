@@ -37,9 +37,10 @@ namespace UnityEngine
 
         public static void RegisterScene(string name, Action builder) { builders[name] = builder; }
 
-        /// <summary>Starts a fresh engine: no objects, time 0, PlayerPrefs read from the given folder.</summary>
-        public static void Reset(string persistentDataPath)
+        /// <summary>Starts a fresh engine with the project's quality levels: no objects, time 0, PlayerPrefs read from the given folder.</summary>
+        public static void Reset(string persistentDataPath, params string[] qualityLevels)
         {
+            QualitySettings.Set(qualityLevels);
             foreach (GameObject g in objects.ToArray()) DestroyNow(g);
             objects = new List<GameObject>(); components = new List<Component>();
             invocations = new List<Invocation>(); coroutines = new List<Coroutine>(); toDestroy = new List<Object>();
@@ -66,6 +67,8 @@ namespace UnityEngine
 
         /// <summary>Keeps a host-built object alive across scene loads, as the host's once-per-session objects are.</summary>
         public static GameObject Persist(GameObject g) { foreach (GameObject d in g.Tree()) d.persistent = true; return g; }
+
+        public static bool IsPlaceholder(GameObject g) { return g.isPlaceholder; }
 
         /// <summary>Makes a host-built object a blank placeholder that answers for the engine's components.</summary>
         public static GameObject MakePlaceholder(GameObject g) { g.isPlaceholder = true; return g; }

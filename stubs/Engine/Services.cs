@@ -63,11 +63,15 @@ namespace UnityEngine
         public static int height { get { return 1920; } }
     }
 
+    /// <summary>The quality levels are the project's settings, which the host gives.</summary>
     public static class QualitySettings
     {
-        public static string[] names { get { return new[] { "Very Low", "Low", "Medium", "High", "Very High", "Ultra" }; } }
-        public static int level { get; private set; } = 3;
+        static string[] levels = new string[0];
+        static int level;
+        public static string[] names { get { return levels; } }
+        public static int GetQualityLevel() { return level; }
         public static void SetQualityLevel(int index, bool applyExpensiveChanges) { level = index; }
+        internal static void Set(string[] projectLevels) { levels = projectLevels; level = 0; }
     }
 
     public static class PlayerPrefs
