@@ -60,7 +60,13 @@ public static class Scenes
         Make("canvasLoading", typeof(CanvasLoadingController), typeof(Animator));
         Make("canvasOverlay", typeof(GraphicRaycaster));
         Make("startButton", typeof(StartButton), typeof(Button));
-        Make("charSelectButton", typeof(Button));
+        Make("charSelectButton", typeof(Button), typeof(CharSelectorButton));
+        Make("freeGiftButton", typeof(GiftButton));
+        Make("watchAdButton", typeof(WatchAdButton));
+        Make("IAPButton", typeof(IAPButton));
+        Make("prizeMachineButton", typeof(TheClawButton), typeof(Button));
+        Make("shopButton", typeof(DownloadButton));
+        Make("rateUsButton", typeof(RateUsButton));
         Make("plusButton", typeof(Button));
         Make("coinStuff", typeof(CoinStuff));
         Make("scoreStuff", typeof(ScoreStuff));
@@ -72,8 +78,8 @@ public static class Scenes
         Make("bestScoreText1", typeof(ScoreTextBest1), typeof(Text));
         Make("coinsToGoText", typeof(CoinsToGoText), typeof(Text));
         Make("restartButton", typeof(RestartButton), typeof(Button), typeof(Animator));
-        Make("gameOverPanel", typeof(GameOverPanelController)).SetActive(false);
-        PrizeMachineController prizeMachine = Make("prizeMachine", typeof(PrizeMachineController)).GetComponent<PrizeMachineController>();
+        Make("gameOverPanel", typeof(GameOverPanelController), typeof(AudioSource)).SetActive(false);
+        PrizeMachineController prizeMachine = Make("prizeMachine", typeof(PrizeMachineController), typeof(AudioSource)).GetComponent<PrizeMachineController>();
         prizeMachine.gameObject.SetActive(false);
         prizeMachine.giftsArray = Row<Button>("gifts", 10, 90f);
         ScrollRectSnapController_CharSelect charSelect = Make("charSelectController", typeof(ScrollRectSnapController_CharSelect)).GetComponent<ScrollRectSnapController_CharSelect>();
