@@ -192,6 +192,8 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 		InvokeRepeating ("CheckIfLocked", 0f, 1f);
 
 		beginningCoinCount = CoinStuff.coinCount;
+		// Coins won or spent on this screen are saved every second, until OnDisable cancels it.
+		InvokeRepeating ("CoinCountSaver", 0f, 1f);
 
 		// Prices are fetched only while localPriceAlien is still null, so normally only the first
 		// enable queries the store. If the store returned null for that product, every enable
@@ -225,6 +227,155 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 		if (currentCoinCount != beginningCoinCount) {
 			CoinStuff.CoinStuffSave ();
 		}
+	}
+
+	/// <summary>
+	/// While the selector is open, each row snaps to the button nearest its centre object, as the
+	/// prize machine's row does, and the centred character shows its name and play, or buy with its
+	/// price when it is locked.
+	/// </summary>
+	void Update() {
+
+		if (charSelectorOpen == true) { //Only check distance between buttons when menu is open.
+
+			for (int i = 0; i < buttonArrayLength; i++) {
+				distanceToCenterArray [i] = Mathf.Abs (centerObjectToCompare.position.x - buttonArray [i].GetComponent<RectTransform> ().position.x);
+			}
+			for (int i = 0; i < buttonArrayLengthUnicycles; i++) {
+				distanceToCenterArrayUnicycles [i] = Mathf.Abs (centerObjectToCompareUnicycles.position.x - buttonArrayUnicycles [i].GetComponent<RectTransform> ().position.x);
+			}
+
+			minDistance = Mathf.Min (distanceToCenterArray);
+			minDistanceUnicycles = Mathf.Min (distanceToCenterArrayUnicycles);
+
+			// If two buttons are equally close, the loop keeps the higher index.
+			for (int i = 0; i < buttonArrayLength; i++) {
+				if (minDistance == distanceToCenterArray [i]) {
+					minButtonNumber = i;
+				}
+			}
+			for (int i = 0; i < buttonArrayLengthUnicycles; i++) {
+				if (minDistanceUnicycles == distanceToCenterArrayUnicycles [i]) {
+					unicycleButtonNumber = i;
+				}
+			}
+
+			if (!dragging) {
+				LerpToButton (-buttonArray [minButtonNumber].GetComponent<RectTransform> ().anchoredPosition.x);
+			}
+			if (!unicycleDragging) {
+				LerpToUnicycleButton (-buttonArrayUnicycles [unicycleButtonNumber].GetComponent<RectTransform> ().anchoredPosition.x);
+			}
+
+			// Only the centred character's name is shown.
+			for (int i = 0; i < buttonArrayLength; i++) {
+				nameTextArray [i].enabled = (i == minButtonNumber);
+			}
+
+			if (lockedArray [minButtonNumber] == 1) {
+				playButton.gameObject.SetActive (true);
+				buyButton.gameObject.SetActive (false);
+			} else {
+				playButton.gameObject.SetActive (false);
+				buyButton.gameObject.SetActive (true);
+				// The same characters as BuyStandardCharacterButtonPressAndPause buys; any other
+				// shows no price.
+				switch (minButtonNumber) {
+				case 3: charSelectBuyButtonPriceText.text = localPriceTrex; break;
+				case 4: charSelectBuyButtonPriceText.text = localPriceKyleTheLlama; break;
+				case 5: charSelectBuyButtonPriceText.text = localPriceSquirrel; break;
+				case 6: charSelectBuyButtonPriceText.text = localPriceRobber; break;
+				case 7: charSelectBuyButtonPriceText.text = localPriceArmyDude; break;
+				case 8: charSelectBuyButtonPriceText.text = localPriceCaveman; break;
+				case 9: charSelectBuyButtonPriceText.text = localPriceMime; break;
+				case 10: charSelectBuyButtonPriceText.text = localPriceMountainMan; break;
+				case 12: charSelectBuyButtonPriceText.text = localPriceNinja; break;
+				case 13: charSelectBuyButtonPriceText.text = localPriceGolfer; break;
+				case 14: charSelectBuyButtonPriceText.text = localPriceChicken; break;
+				case 15: charSelectBuyButtonPriceText.text = localPriceCook; break;
+				case 16: charSelectBuyButtonPriceText.text = localPriceGenghis; break;
+				case 17: charSelectBuyButtonPriceText.text = localPriceBaby; break;
+				case 18: charSelectBuyButtonPriceText.text = localPriceFootballer; break;
+				case 19: charSelectBuyButtonPriceText.text = localPriceUnicorn; break;
+				case 20: charSelectBuyButtonPriceText.text = localPriceAlien; break;
+				case 21: charSelectBuyButtonPriceText.text = localPriceDog; break;
+				case 22: charSelectBuyButtonPriceText.text = localPriceLuchador; break;
+				case 23: charSelectBuyButtonPriceText.text = localPriceMagician; break;
+				case 24: charSelectBuyButtonPriceText.text = localPriceClown; break;
+				case 25: charSelectBuyButtonPriceText.text = localPriceCreepyClown; break;
+				case 26: charSelectBuyButtonPriceText.text = localPriceBot; break;
+				case 27: charSelectBuyButtonPriceText.text = localPriceRat; break;
+				case 29: charSelectBuyButtonPriceText.text = localPriceConstruction; break;
+				case 30: charSelectBuyButtonPriceText.text = localPriceDetective; break;
+				case 31: charSelectBuyButtonPriceText.text = localPricePenguin; break;
+				case 32: charSelectBuyButtonPriceText.text = localPriceDisco; break;
+				case 33: charSelectBuyButtonPriceText.text = localPriceWolf; break;
+				case 34: charSelectBuyButtonPriceText.text = localPriceYesMan; break;
+				case 35: charSelectBuyButtonPriceText.text = localPriceWizard; break;
+				case 36: charSelectBuyButtonPriceText.text = localPriceSamurai; break;
+				case 37: charSelectBuyButtonPriceText.text = localPricePingPong; break;
+				case 38: charSelectBuyButtonPriceText.text = localPriceElvis; break;
+				case 39: charSelectBuyButtonPriceText.text = localPriceHockey; break;
+				case 40: charSelectBuyButtonPriceText.text = localPriceSheep; break;
+				case 41: charSelectBuyButtonPriceText.text = localPriceRobinHood; break;
+				case 42: charSelectBuyButtonPriceText.text = localPriceSoccer; break;
+				case 43: charSelectBuyButtonPriceText.text = localPriceCoyote; break;
+				case 44: charSelectBuyButtonPriceText.text = localPriceJudge; break;
+				case 45: charSelectBuyButtonPriceText.text = localPriceDentist; break;
+				case 46: charSelectBuyButtonPriceText.text = localPriceBasketball; break;
+				case 47: charSelectBuyButtonPriceText.text = localPriceEskimo; break;
+				case 48: charSelectBuyButtonPriceText.text = localPriceHipster; break;
+				case 49: charSelectBuyButtonPriceText.text = localPriceTennis; break;
+				case 50: charSelectBuyButtonPriceText.text = localPricePlumber; break;
+				case 66: charSelectBuyButtonPriceText.text = localPriceLifeguard; break;
+				case 67: charSelectBuyButtonPriceText.text = localPriceKona; break;
+				case 68: charSelectBuyButtonPriceText.text = localPriceMuscles; break;
+				case 69: charSelectBuyButtonPriceText.text = localPriceSurfer; break;
+				case 77: charSelectBuyButtonPriceText.text = localPriceSnorkeler; break;
+				case 78: charSelectBuyButtonPriceText.text = localPriceTricer; break;
+				case 79: charSelectBuyButtonPriceText.text = localPriceSombrero; break;
+				case 80: charSelectBuyButtonPriceText.text = localPriceMonkey; break;
+				case 81: charSelectBuyButtonPriceText.text = localPriceSaber; break;
+				case 82: charSelectBuyButtonPriceText.text = localPriceAbe; break;
+				case 83: charSelectBuyButtonPriceText.text = localPriceLibrarian; break;
+				case 84: charSelectBuyButtonPriceText.text = localPriceNapoleon; break;
+				case 85: charSelectBuyButtonPriceText.text = localPriceMammoth; break;
+				case 86: charSelectBuyButtonPriceText.text = localPricePugW; break;
+				case 87: charSelectBuyButtonPriceText.text = localPriceHorse; break;
+				default: charSelectBuyButtonPriceText.text = ""; break;
+				}
+			}
+		}
+	}
+
+	void LerpToButton(float position) {
+		newX = Mathf.Lerp (scrollPanel.anchoredPosition.x, position, Time.deltaTime * 10f);
+		newPosition = new Vector2 (newX, scrollPanel.anchoredPosition.y);
+
+		scrollPanel.anchoredPosition = newPosition;
+	}
+
+	void LerpToUnicycleButton(float position) {
+		newUnicycleX = Mathf.Lerp (unicycleScrollPanel.anchoredPosition.x, position, Time.deltaTime * 10f);
+		newUnicyclePosition = new Vector2 (newUnicycleX, unicycleScrollPanel.anchoredPosition.y);
+
+		unicycleScrollPanel.anchoredPosition = newUnicyclePosition;
+	}
+
+	public void StartDrag() {
+		dragging = true;
+	}
+
+	public void EndDrag() {
+		dragging = false;
+	}
+
+	public void UnicycleStartDrag() {
+		unicycleDragging = true;
+	}
+
+	public void UnicycleEndDrag() {
+		unicycleDragging = false;
 	}
 
 
