@@ -1,0 +1,80 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+public class CharacterSelectTests
+{
+    static Play MenuOpen(Play play)
+    {
+        PlayerPrefs.SetInt("DataPrivacyPopUpSeenAlready_v3", 1);
+        PlayerPrefs.SetInt("TutorialSeenAlready", 1);
+        return play.Do("frames 400", "call CanvasLoadingController.SetLoadingAnimationEndedTrue", "frames 10",
+            "call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60");
+    }
+
+    /// <summary>A finger drags the row's panel to x and lets go; the carousel then snaps.</summary>
+    static void Drag(Play play, RectTransform panel, float x, string unicycle = "")
+    {
+        play.Do("touch 540 1500 began", "call ScrollRectSnapController_CharSelect." + unicycle + "StartDrag", "touch 300 1500 moved");
+        panel.anchoredPosition = new Vector2(x, panel.anchoredPosition.y);
+        play.Do("touch 300 1500 ended", "call ScrollRectSnapController_CharSelect." + unicycle + "EndDrag", "frames 60");
+    }
+
+    static int Centred(ScrollRectSnapController_CharSelect select, string field) { return (int)Play.Get(select, field); }
+
+    static string[] Errors(Play play) { return play.Errors().Where(e => !e.Contains("at Loader.")).ToArray(); }
+
+    [Fact]
+    public void ChosenCharacterAndUnicycleRideTheNextSceneAndStaySaved()
+    {
+        Play play = MenuOpen(new Play());
+        ScrollRectSnapController_CharSelect.lockedUnicycleArray[1] = 1;
+        ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
+
+        Drag(play, select.scrollPanel, -470f);
+        Assert.Equal(3, Centred(select, "minButtonNumber"));
+        Assert.Equal(-450f, select.scrollPanel.anchoredPosition.x, 1);
+        Assert.True(select.nameTextArray[3].enabled && !select.nameTextArray[1].enabled);
+        Assert.True(select.buyButton.gameObject.activeSelf && !select.playButton.gameObject.activeSelf);
+        Assert.Equal(AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails("com.quavoro.supermadcow.rex").LocalizedPrice, select.charSelectBuyButtonPriceText.text);
+
+        Drag(play, select.scrollPanel, -140f);
+        Drag(play, select.unicycleScrollPanel, -160f, "Unicycle");
+        Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
+        Assert.True(select.playButton.gameObject.activeSelf && !select.buyButton.gameObject.activeSelf);
+        play.Do("call ScrollRectSnapController_CharSelect.CharSelectorPlayButtonPress", "frames 60");
+        Assert.Equal(2, FrameLoop.Lines.Count(l => l == "Scene loaded: Scene1"));
+        Assert.Equal(1, ScrollRectSnapController_CharSelect.previousCharacterSelection);
+        Assert.Equal(1, ScrollRectSnapController_CharSelect.characterStatic);
+        Assert.Equal(1, ScrollRectSnapController_CharSelect.previousUnicycleSelection);
+        Assert.Equal(1, ScrollRectSnapController_CharSelect.unicycleStatic);
+        Assert.Empty(Errors(play));
+
+        Play again = MenuOpen(new Play(play.Folder));
+        select = again.Find<ScrollRectSnapController_CharSelect>();
+        Assert.Equal(1, Centred(select, "minButtonNumber"));
+        Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
+        Assert.Equal(1, ScrollRectSnapController_CharSelect.unicycleStatic);
+        Assert.Empty(Errors(again));
+    }
+
+    [Theory]
+    [InlineData(5000, 1, 0)]
+    [InlineData(4999, 0, 4999)]
+    public void UnicycleForFiveThousandCoins(int coins, int unlocked, int left)
+    {
+        Play play = MenuOpen(new Play());
+        CoinStuff.coinCount = coins;
+        ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
+        Drag(play, select.unicycleScrollPanel, -310f, "Unicycle");
+        play.Do("call ScrollRectSnapController_CharSelect.UnicycleQuestionMarkButtonPress",
+            "call ScrollRectSnapController_CharSelect.CashInCoinsForUnicycleButtonPress", "frames 30");
+
+        Assert.Equal(left, CoinStuff.coinCount);
+        Assert.Equal(unlocked, ScrollRectSnapController_CharSelect.lockedUnicycleArray[2]);
+        Assert.Equal(unlocked == 0, play.Printed("Not Enough Coins"));
+        ScrollRectSnapController_CharSelect.SerializeUnicycleLoad();
+        Assert.Equal(unlocked, ScrollRectSnapController_CharSelect.lockedUnicycleArray[2]);
+        Assert.Empty(Errors(play));
+    }
+}
