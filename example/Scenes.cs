@@ -87,6 +87,8 @@ public static class Scenes
         charSelect.nameTextArray = charSelect.buttonArray.Select(b => b.gameObject.AddComponent<Text>()).ToArray();
         charSelect.playerArray = Row<Transform>("players", 88, 0f).Select(t => t.gameObject).ToArray();
         charSelect.buttonArrayUnicycles = Row<Button>("unicycleScrollPanel", 3, 150f);
+        charSelect.panelScrollDirection = Scroller(charSelect.buttonArray[0].transform.parent, 0f);
+        charSelect.panelScrollDirectionUnicycles = Scroller(charSelect.buttonArrayUnicycles[0].transform.parent, -400f);
         charSelect.unicycleArray = Row<Transform>("unicycles", 3, 0f).Select(t => t.gameObject).ToArray();
         Make("pigInfoPanel", typeof(PigInfoPanelController)).SetActive(false);
         Make("settingsButton", typeof(SettingsButton), typeof(Button));
@@ -122,6 +124,15 @@ public static class Scenes
             row[i] = g.GetComponent<T>() ?? g.AddComponent<T>();
         }
         return row;
+    }
+
+    /// <summary>A scroll view that a finger drags, on a row at a height from the screen's centre.</summary>
+    static ScrollRect Scroller(Transform row, float y)
+    {
+        ((RectTransform)row).anchoredPosition = new Vector2(0f, y);
+        ScrollRect scroller = row.gameObject.AddComponent<ScrollRect>();
+        scroller.content = (RectTransform)row;
+        return scroller;
     }
 
     /// <summary>Points each script's empty field at the object of the scene that has the field's name.</summary>

@@ -12,12 +12,12 @@ public class CharacterSelectTests
             "call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60");
     }
 
-    /// <summary>A finger drags the row's panel to x and lets go; the carousel then snaps.</summary>
-    static void Drag(Play play, RectTransform panel, float x, string unicycle = "")
+    /// <summary>A finger drags a row (characters at the screen's centre, unicycles 400 pixels lower) by dx and lets go; the carousel then snaps.</summary>
+    static void Drag(Play play, float dx, string unicycle = "")
     {
-        play.Do("touch 540 1500 began", "call ScrollRectSnapController_CharSelect." + unicycle + "StartDrag", "touch 300 1500 moved");
-        panel.anchoredPosition = new Vector2(x, panel.anchoredPosition.y);
-        play.Do("touch 300 1500 ended", "call ScrollRectSnapController_CharSelect." + unicycle + "EndDrag", "frames 60");
+        string y = unicycle == "" ? " 960 " : " 560 ";
+        play.Do("touch 540" + y + "began", "call ScrollRectSnapController_CharSelect." + unicycle + "StartDrag", "touch " + (540 + dx) + y + "moved");
+        play.Do("touch " + (540 + dx) + y + "ended", "call ScrollRectSnapController_CharSelect." + unicycle + "EndDrag", "frames 60");
     }
 
     static int Centred(ScrollRectSnapController_CharSelect select, string field) { return (int)Play.Get(select, field); }
@@ -31,15 +31,15 @@ public class CharacterSelectTests
         ScrollRectSnapController_CharSelect.lockedUnicycleArray[1] = 1;
         ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
 
-        Drag(play, select.scrollPanel, -470f);
+        Drag(play, -470f);
         Assert.Equal(3, Centred(select, "minButtonNumber"));
         Assert.Equal(-450f, select.scrollPanel.anchoredPosition.x, 1);
         Assert.True(select.nameTextArray[3].enabled && !select.nameTextArray[1].enabled);
         Assert.True(select.buyButton.gameObject.activeSelf && !select.playButton.gameObject.activeSelf);
         Assert.Equal(AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails("com.quavoro.supermadcow.rex").LocalizedPrice, select.charSelectBuyButtonPriceText.text);
 
-        Drag(play, select.scrollPanel, -140f);
-        Drag(play, select.unicycleScrollPanel, -160f, "Unicycle");
+        Drag(play, 310f);
+        Drag(play, -160f, "Unicycle");
         Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
         Assert.True(select.playButton.gameObject.activeSelf && !select.buyButton.gameObject.activeSelf);
         play.Do("call ScrollRectSnapController_CharSelect.CharSelectorPlayButtonPress", "frames 60");
@@ -66,7 +66,7 @@ public class CharacterSelectTests
         Play play = MenuOpen(new Play());
         CoinStuff.coinCount = coins;
         ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
-        Drag(play, select.unicycleScrollPanel, -310f, "Unicycle");
+        Drag(play, -310f, "Unicycle");
         play.Do("call ScrollRectSnapController_CharSelect.UnicycleQuestionMarkButtonPress",
             "call ScrollRectSnapController_CharSelect.CashInCoinsForUnicycleButtonPress", "frames 30");
 

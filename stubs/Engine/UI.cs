@@ -21,7 +21,24 @@ namespace UnityEngine.UI
     }
 
     public class Button : Behaviour { }
-    public class ScrollRect : Behaviour { }
+    /// <summary>A horizontal scroll view: a finger that starts on its row (screen centre plus the content's
+    /// y, 200 pixels either way) drags the content along x.</summary>
+    public class ScrollRect : MonoBehaviour
+    {
+        public RectTransform content;
+        bool following;
+        float lastX;
+
+        void Update()
+        {
+            if (Input.touchCount != 1 || content == null) return;
+            Touch touch = Input.GetTouch(0);
+            if (touch.phase == TouchPhase.Began) following = Mathf.Abs(touch.position.y - Screen.height / 2f - content.anchoredPosition.y) < 200f;
+            else if (following) content.anchoredPosition = new Vector2(content.anchoredPosition.x + touch.position.x - lastX, content.anchoredPosition.y);
+            if (touch.phase == TouchPhase.Ended) following = false;
+            lastX = touch.position.x;
+        }
+    }
     public class GraphicRaycaster : Behaviour { }
 }
 
