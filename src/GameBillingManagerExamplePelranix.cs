@@ -70,7 +70,7 @@ public class GameBillingManagerExamplePelranix : MonoBehaviour {
 	public const string GoldenUni = "com.quavoro.supermadcow.goldenuni";
 	private static bool ListnersAdded = false;
 
-	static RestartButton restartButtonRef;
+	public static RestartButton restartButtonRef;
 	public static Loader loaderRef;
 
 	public static void init() {
@@ -84,7 +84,7 @@ public class GameBillingManagerExamplePelranix : MonoBehaviour {
 
 	public static void purchase(string SKU) {
 		Debug.Log ("--------------------->>>>>>>>>>>>> purchase(string SKU) ----- " + SKU);
-		AndroidInAppPurchaseManager.Client.Consume(SKU);
+		AndroidInAppPurchaseManager.Client.Purchase(SKU);
 	}
 
 	public static void consume(string SKU) {
@@ -475,7 +475,7 @@ public class GameBillingManagerExamplePelranix : MonoBehaviour {
 		}
 		if (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(Horse))
 		{
-			ScrollRectSnapController_CharSelect.lockedArray [91] = 1;
+			ScrollRectSnapController_CharSelect.lockedArray [87] = 1;
 		}
 		if (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(Judge))
 		{
@@ -555,7 +555,7 @@ public class GameBillingManagerExamplePelranix : MonoBehaviour {
 		}
 		if (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(PugW))
 		{
-			ScrollRectSnapController_CharSelect.lockedArray [89] = 1;
+			ScrollRectSnapController_CharSelect.lockedArray [86] = 1;
 		}
 		if (AndroidInAppPurchaseManager.Client.Inventory.IsProductPurchased(Rat))
 		{

@@ -63,6 +63,7 @@ public partial class GameOverPanelController : MonoBehaviour {
 	IEnumerator CharacterIAP(int selectedValue)
 	{
 		yield return new WaitForSeconds(0.01f);
+		GameBillingManagerExamplePelranix.restartButtonRef = restartButtonRef;
 		purchaseBegunOnGameOverPanel = true;
 		Invoke ("TurnOnNavigation", 1.0f);
 		switch (selectedValue) {

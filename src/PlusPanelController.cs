@@ -74,7 +74,7 @@ public class PlusPanelController : MonoBehaviour
         yield return new WaitForSeconds (.2f);
 
         AndroidNativeUtility.ShowPreloader("Working", "Please wait just a moment.");
-        GameBillingManagerExamplePelranix.purchase ("com.c3p1creations.supermadcow.2500coins");
+        GameBillingManagerExamplePelranix.purchase (GameBillingManagerExamplePelranix.Coins2500);
         AndroidNativeUtility.HidePreloader();
 
         // Polls every second, starting after half a second, until the count changes; OnDisable

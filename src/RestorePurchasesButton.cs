@@ -14,9 +14,8 @@ public class RestorePurchasesButton : MonoBehaviour
 
 	IEnumerator RestoreFunction()
 	{
+		AndroidInAppPurchaseManager.ActionBillingSetupFinished += GameBillingManagerExamplePelranix.OnBillingConnected;
 		AndroidInAppPurchaseManager.Client.Connect ();
-		// The flag is cleared in the same frame as Connect, before the coroutine yields.
-		SettingsPanelController.restorePurchasesButtonPressed = false;
 		yield return null;
 	}
 }

@@ -500,10 +500,10 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
         switch (unicycleButtonNumber)
         {
             case 1:
-                GameBillingManagerExamplePelranix.purchase("com.c3p1creations.supermadcow.woodenuni");
+                GameBillingManagerExamplePelranix.purchase(GameBillingManagerExamplePelranix.WoodenUni);
                 break;
             case 2:
-                GameBillingManagerExamplePelranix.purchase("com.c3p1creations.supermadcow.goldenuni");
+                GameBillingManagerExamplePelranix.purchase(GameBillingManagerExamplePelranix.GoldenUni);
                 break;
         }
         // The preloader is hidden straight after purchase() returns, in the same frame. The wait
@@ -526,7 +526,7 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
         yield return new WaitForSeconds(0.2f);
 
         AndroidNativeUtility.ShowPreloader("Working", "Please wait just a moment.");
-        GameBillingManagerExamplePelranix.purchase("com.c3p1creations.supermadcow.pig");
+        GameBillingManagerExamplePelranix.purchase(GameBillingManagerExamplePelranix.Pig);
         AndroidNativeUtility.HidePreloader();
 
         // The character and coin saves run right after purchase() returns, in the same frame, not
