@@ -35,6 +35,8 @@ public class Play
 
     static void RestoreStatics()
     {
+        // A new process has no handlers on the billing plug-in's events yet; its store and what it owns live on.
+        foreach (FieldInfo f in typeof(AndroidInAppPurchaseManager).GetFields(BindingFlags.Static | BindingFlags.NonPublic).Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType))) f.SetValue(null, null);
         IEnumerable<FieldInfo> fields = typeof(Loader).Assembly.GetTypes().Where(t => !t.ContainsGenericParameters)
             .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
             .Where(f => !f.IsLiteral && !f.IsInitOnly);
