@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -15,8 +14,9 @@ public class PurchaseTests
     {
         AndroidInAppPurchaseManager.ResetStore();
         Play p = Play.InScene1();
-        // The carousel stopped on button 3, as a snapped carousel would leave it (its drag is another issue's).
-        typeof(ScrollRectSnapController_CharSelect).GetField("minButtonNumber", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(p.Find<ScrollRectSnapController_CharSelect>(), 3);
+        // Character select, dragged to button 3 (a locked character with a price).
+        p.Do("call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60", "touch 540 960 began", "call ScrollRectSnapController_CharSelect.StartDrag",
+            "touch 70 960 moved", "touch 70 960 ended", "call ScrollRectSnapController_CharSelect.EndDrag", "frames 60");
         p.Do("call ScrollRectSnapController_CharSelect.BuyStandardCharacterButtonPress", "frames 5");
         Assert.True(p.Printed("Purchase Unsuccessful"));
         Assert.Equal(0, Locked[3]);
@@ -24,6 +24,7 @@ public class PurchaseTests
         AndroidInAppPurchaseManager.AcceptPurchases = true;
         p.Do("call ScrollRectSnapController_CharSelect.BuyStandardCharacterButtonPress", "frames 5");
         Assert.Equal(1, Locked[3]);
+        p.Do("call ScrollRectSnapController_CharSelect.CharSelectorPlayButtonPress", "frames 60");
         int coins = CoinStuff.coinCount;
         p.Do("call PlusPanelController.plusButtonPress", "call PlusPanelController.buy2500CoinsButtonPress", "frames 60");
         Assert.Equal(coins + 2500, CoinStuff.coinCount);
@@ -33,7 +34,7 @@ public class PurchaseTests
         p.Do("call GameOverPanelController.CharacterSelectAndDisplay", "call GameOverPanelController.CharacterIAPButtonPress", "frames 120");
         Assert.Equal(1, Locked[2]);
         Assert.Equal(coins + 7500, CoinStuff.coinCount);
-        Assert.Equal(2, FrameLoop.Lines.Count(l => l == "Scene loaded: Scene1"));
+        Assert.Equal(3, FrameLoop.Lines.Count(l => l == "Scene loaded: Scene1"));
         NoErrors(p);
 
         // A new start: button 3's character comes back from the save alone; the store still owns the pig, whose bonus is not paid again, nor the consumed pack.
