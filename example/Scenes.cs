@@ -79,6 +79,7 @@ public static class Scenes
         Make("coinsToGoText", typeof(CoinsToGoText), typeof(Text));
         Make("restartButton", typeof(RestartButton), typeof(Button), typeof(Animator));
         Make("gameOverPanel", typeof(GameOverPanelController), typeof(AudioSource)).SetActive(false);
+        Make("secretUnlockCharInfoPanel").SetActive(false);
         PrizeMachineController prizeMachine = Make("prizeMachine", typeof(PrizeMachineController), typeof(AudioSource)).GetComponent<PrizeMachineController>();
         prizeMachine.gameObject.SetActive(false);
         prizeMachine.giftsArray = Row<Button>("gifts", 10, 90f);
