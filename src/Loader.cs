@@ -1773,12 +1773,12 @@ public partial class Loader : MonoBehaviour {
     /// This is the ring size for recycled floor objects. floorObjectsArrayCounter is expected to
     /// wrap at this value.
     /// </summary>
-    int floorObjectArrayLengthInt = 32;   
+    int floorObjectArrayLengthInt = 12;   
     /// <summary>
     /// This is the ring size for each of the two left-side object rows, tracked by the two counters
     /// below.
     /// </summary>
-    int leftSideObjectsArrayLengthInt = 12;  
+    int leftSideObjectsArrayLengthInt = 11;  
 
     public GameObject charSelectCanvas;
 
@@ -1934,7 +1934,7 @@ public partial class Loader : MonoBehaviour {
     /// <summary>
     /// This is the size of the coin pool that coinsArrayCounter cycles through.
     /// </summary>
-    int coinsArrayLength = 90;   
+    int coinsArrayLength = 15;   
     int jumpRampMoreArrayLength = 3; 
     int lane2WO1ArrayLength = 5;
     int lane2WO2ArrayLength = 5;
