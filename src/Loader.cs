@@ -1788,7 +1788,7 @@ public partial class Loader : MonoBehaviour {
     /// <summary>
     /// This is the distance ahead of the player at which a new floor piece is placed.
     /// </summary>
-    float floorForwardBuffer = 242; // this may change with translation 
+    float floorForwardBuffer = 42; // this may change with translation 
     float newFloorZPosition; 
     float floorObjectCurrentZPosition; 
 
