@@ -55,6 +55,15 @@ public static class Scenes
     {
         Make("player", typeof(PlayerController), typeof(CharacterController)).tag = "Player";
         Make("loader", typeof(Loader));
+        Loader loader = named["loader"].GetComponent<Loader>();
+        loader.airplanePH = Make("AirplanePH");
+        loader.bulletsPHArray = Enumerable.Range(0, 24).Select(i => Make("Bullet" + i + "PH")).ToArray();
+        loader.bulletsMovingArray = new bool[24];
+        loader.bulletsZVelocityArray = new float[24];
+        GameObject coin = Prefab("coinPrefab", typeof(Coin1), typeof(Rotator1));
+        coin.GetComponent<Coin1>().coinParent = coin.transform;
+        Prefab("jumprampPrefab").tag = "JumpTrigger";
+        Prefab("car1Prefab", typeof(Car1Collision));
         Make("mainCamera", typeof(CameraScript), typeof(Camera));
         Make("mainCameraDuplicate", typeof(CameraScriptDuplicate), typeof(Camera)).SetActive(false);
         Make("canvasLoading", typeof(CanvasLoadingController), typeof(Animator));
@@ -101,6 +110,12 @@ public static class Scenes
         foreach (Type t in components) add.MakeGenericMethod(t).Invoke(g, null);
         named[name] = g;
         return g;
+    }
+
+    /// <summary>A prefab carrying the given scripts: not live, and answering for its art's engine components.</summary>
+    static GameObject Prefab(string name, params Type[] components)
+    {
+        return FrameLoop.MakeAsset(FrameLoop.MakePlaceholder(Make(name, components)));
     }
 
     /// <summary>A row of objects with T under a named parent, spaced along x as a scroll panel's buttons are.</summary>

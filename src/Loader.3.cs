@@ -3,6 +3,226 @@ using UnityEngine;
 public partial class Loader : MonoBehaviour {
 
 
+	// Use this for initialization
+	void Start () {
+
+		// Loaded first, so this run's counts add to the saved ones instead of overwriting them.
+		SerializeSecretUnlockVariablesLoad ();
+
+		//--------Character, Unicycle and World----
+
+		ScrollRectSnapController_CharSelect.SerializeCharacterSelectionLoad ();
+		int characterSelection = ScrollRectSnapController_CharSelect.previousCharacterSelection;
+		// Selection 0 is the random one: any unlocked character rides. Character 1 is always
+		// unlocked, so the loop ends.
+		if (characterSelection == 0) {
+			do {
+				characterSelection = Random.Range (1, ScrollRectSnapController_CharSelect.lockedArray.Length);
+			} while (ScrollRectSnapController_CharSelect.lockedArray [characterSelection] == 0);
+		}
+		// As in ScoreStuff, a try-it-out flag overrides the saved unicycle and the wooden one wins.
+		int unicycleSelection = ScrollRectSnapController_CharSelect.previousUnicycleSelection;
+		if (PlayerPrefs.GetInt ("TryItOutGoldenUni", 0) == 1) {
+			unicycleSelection = 2;
+		}
+		if (PlayerPrefs.GetInt ("TryItOutWoodenUni", 0) == 1) {
+			unicycleSelection = 1;
+		}
+		GameObject[] unicyclePrefabs = { uniPrefab1, uniPrefab2, uniPrefab3, uniPrefab4, uniPrefab5, uniPrefab6, uniPrefab7, uniPrefab8 };
+		soundtrackGO.clip = standardUniSoundtrack;
+		if (unicycleSelection == 1) {
+			unicyclePrefabs = new GameObject[] { woodenUniPrefab1, woodenUniPrefab2, woodenUniPrefab3, woodenUniPrefab4, woodenUniPrefab5, woodenUniPrefab6, woodenUniPrefab7, woodenUniPrefab8 };
+			soundtrackGO.clip = woodenUniSoundtrack;
+		} else if (unicycleSelection == 2) {
+			unicyclePrefabs = new GameObject[] { goldenUniPrefab1, goldenUniPrefab2, goldenUniPrefab3, goldenUniPrefab4, goldenUniPrefab5, goldenUniPrefab6, goldenUniPrefab7, goldenUniPrefab8 };
+			soundtrackGO.clip = goldenUniSoundtrack;
+		}
+		soundtrackGO.Play ();
+		uniSelection1 = unicyclePrefabs [0];
+		PlaceOnPlaceholders (unicyclePrefabs, uni1Placeholder, uni2Placeholder, uni3Placeholder, uni4Placeholder, uni5Placeholder, uni6Placeholder, uni7Placeholder, uni8Placeholder);
+		// The golden unicycle pairs with the gold items.
+		AssignCharacter (characterSelection, unicycleSelection == 2);
+		PlaceOnPlaceholders (new GameObject[] { pinSelection, pinSelection, pinSelection }, pin1Placeholder, pin2Placeholder, pin3Placeholder);
+
+		// Reapers and animals stand at 1.1 and 0.9; lanes 2 and 4 face back (180), as their
+		// preloads do.
+		lane0WO1YPosition = grimReaperPrefabYPosition;
+		lane6WO1YPosition = deer1PrefabYPosition;
+		lane1WO1rotation = lane1WO2rotation = lane3WO1rotation = lane3WO2rotation = Quaternion.identity;
+		lane2WO1rotation = lane2WO2rotation = lane2WO3rotation = lane4WO1rotation = lane4WO2rotation = lane4WO3rotation = Quaternion.Euler (0, 180, 0);
+		AssignWorld (characterSelection);
+		jumprampSelection = jumprampPrefab;
+		windowCrashSelection = windowCrashLightBluePrefab;
+		for (int i = 0; i < lane0WOSelectionArray.Length; i++) {
+			lane0WOSelectionRNG = Random.Range (0, 4);
+			AssignPorchCharacters (characterSelection, i);
+		}
+		// Preloads4 warms the last six porch slots, which hold the sasquatch and the reaper.
+		lane0WO1Selection = lane0WOSelectionArray [2];
+		lane0WO2Selection = lane0WOSelectionArray [3];
+		lane0WO3Selection = lane0WOSelectionArray [4];
+		lane0WO4Selection = lane0WOSelectionArray [5];
+		lane0WO5Selection = lane0WOSelectionArray [6];
+		lane0WO6Selection = lane0WOSelectionArray [7];
+
+		//--------Values----
+
+		// Lane objects are caught 10 behind the player (floorOffset - 3), where bullets retire,
+		// and floor tiles 13 behind, where a crashed car resets.
+		floorOffset = 13;
+		// The plane starts 20 behind the player, as a meteor does, and lands 22 ahead.
+		airplaneBackwardBuffer = 20;
+		airplaneForwardBuffer = 22;
+		airplaneVelocity = new Vector3 (0, 0, 15);
+		// 1 in 2 per call on each lane; lane 4, pushed harder, runs at the rider's boosted speed.
+		WOMovingSpawnLane2Probability = 3;
+		WOMovingSpawnLane4Probability = 3;
+		lane2SpeedLimit = 5;
+		lane4SpeedLimit = 7.5f;
+		bulletsChildlocalRotation = Quaternion.identity;
+
+		//--------Pools----
+
+		// Pooled objects wait where Coin1 parks a coin (x -62, y -15) until they are placed.
+		Vector3 parked = new Vector3 (-62, -15, 0);
+		for (int i = 0; i < coinsArray.Length; i++) {
+			coinsArray [i] = Instantiate (coinPrefab, parked, Quaternion.identity);
+			coinsRotateArray [i] = coinsArray [i].GetComponentInChildren<Rotator1> ();
+		}
+		for (int i = 0; i < leftSide_1_ObjectsArray.Length; i++) {
+			leftSide_1_ObjectsArray [i] = Instantiate (leftSide_1_ObjectSelection, parked, Quaternion.Euler (0, 90, 0));
+			leftSide_2_ObjectsArray [i] = Instantiate (leftSide_2_ObjectSelection, parked, Quaternion.Euler (0, 90, 0));
+		}
+		for (int i = 0; i < jumpRampMoreArray.Length; i++) {
+			jumpRampMoreArray [i] = Instantiate (jumprampSelection, parked, Quaternion.Euler (0, 180, 0));
+		}
+		jumpRampMore0Renderer = jumpRampMoreArray [0].GetComponent<MeshRenderer> ();
+		jumpRampMore1Renderer = jumpRampMoreArray [1].GetComponent<MeshRenderer> ();
+		jumpRampMore2Renderer = jumpRampMoreArray [2].GetComponent<MeshRenderer> ();
+		// The three ramps stand in lanes -2, 0 and 2 one tile slot past tile 10 (z 28), where lane 2
+		// and 4 spawns step aside; JumpRampEvaluate then moves them when that tile is recycled.
+		jumpRamp1 = Instantiate (jumprampSelection, new Vector3 (-2, 0.2f, 28), Quaternion.Euler (0, 180, 0));
+		jumpRamp2 = Instantiate (jumprampSelection, new Vector3 (0, 0.2f, 28), Quaternion.Euler (0, 180, 0));
+		jumpRamp3 = Instantiate (jumprampSelection, new Vector3 (2, 0.2f, 28), Quaternion.Euler (0, 180, 0));
+		jumpRamp1Renderer = jumpRamp1.GetComponent<MeshRenderer> ();
+		jumpRamp2Renderer = jumpRamp2.GetComponent<MeshRenderer> ();
+		jumpRamp3Renderer = jumpRamp3.GetComponent<MeshRenderer> ();
+		// windowCrashCounter starts at 4, so every slot gets an effect.
+		for (int i = 0; i < windowCrashArray.Length; i++) {
+			windowCrashArray [i] = Instantiate (windowCrashSelection, parked, Quaternion.identity);
+		}
+		for (int i = 0; i < lane0WO1Array.Length; i++) {
+			lane0WO1Array [i] = Instantiate (lane0WOSelectionArray [i], parked, Quaternion.identity);
+			lane0WO1ArrayRB [i] = lane0WO1Array [i].GetComponent<Rigidbody> ();
+			lane0WOArrayMC [i] = lane0WO1Array [i].GetComponent<MeshCollider> ();
+			lane0WOArrayCC [i] = lane0WO1Array [i].GetComponent<CapsuleCollider> ();
+			lane1WO1Array [i] = Instantiate (lane1WO1Selection, parked, lane1WO1rotation);
+			lane1WO1TransformArray [i] = lane1WO1Array [i].transform;
+			lane1WO1ArrayRB [i] = lane1WO1Array [i].GetComponent<Rigidbody> ();
+			lane1WO2Array [i] = Instantiate (lane1WO2Selection, parked, lane1WO2rotation);
+			lane1WO2TransformArray [i] = lane1WO2Array [i].transform;
+			lane1WO2ArrayRB [i] = lane1WO2Array [i].GetComponent<Rigidbody> ();
+			lane3WO1Array [i] = Instantiate (lane3WO1Selection, parked, lane3WO1rotation);
+			lane3WO1TransformArray [i] = lane3WO1Array [i].transform;
+			lane3WO1ArrayRB [i] = lane3WO1Array [i].GetComponent<Rigidbody> ();
+			lane3WO2Array [i] = Instantiate (lane3WO2Selection, parked, lane3WO2rotation);
+			lane3WO2TransformArray [i] = lane3WO2Array [i].transform;
+			lane3WO2ArrayRB [i] = lane3WO2Array [i].GetComponent<Rigidbody> ();
+			lane5WO1Array [i] = Instantiate (lane5WO1Selection, parked, Quaternion.identity);
+			lane5WO2Array [i] = Instantiate (lane5WO2Selection, parked, Quaternion.identity);
+		}
+		for (int i = 0; i < lane6WO1Array.Length; i++) {
+			lane6WO1Array [i] = Instantiate (lane6WO1Selection, parked, Quaternion.identity);
+			lane6WO1TransformArray [i] = lane6WO1Array [i].transform;
+			lane6WO1ArrayRB [i] = lane6WO1Array [i].GetComponent<Rigidbody> ();
+			lane6WO1ArrayMC [i] = lane6WO1Array [i].GetComponent<MeshCollider> ();
+			lane6WO1ArrayCC [i] = lane6WO1Array [i].GetComponent<CapsuleCollider> ();
+		}
+		FillMovingPool (lane2WO1Selection, new GameObject[] { lane2WO1PH_0, lane2WO1PH_1, lane2WO1PH_2, lane2WO1PH_3, lane2WO1PH_4 }, lane2WO1Array, lane2WO1TransformArray, lane2WO1ArrayRB);
+		FillMovingPool (lane2WO2Selection, new GameObject[] { lane2WO2PH_0, lane2WO2PH_1, lane2WO2PH_2, lane2WO2PH_3, lane2WO2PH_4 }, lane2WO2Array, lane2WO2TransformArray, lane2WO2ArrayRB);
+		FillMovingPool (lane2WO3Selection, new GameObject[] { lane2WO3PH_0, lane2WO3PH_1, lane2WO3PH_2, lane2WO3PH_3, lane2WO3PH_4 }, lane2WO3Array, lane2WO3TransformArray, lane2WO3ArrayRB);
+		FillMovingPool (lane4WO1Selection, new GameObject[] { lane4WO1PH_0, lane4WO1PH_1, lane4WO1PH_2, lane4WO1PH_3, lane4WO1PH_4 }, lane4WO1Array, lane4WO1TransformArray, lane4WO1ArrayRB);
+		FillMovingPool (lane4WO2Selection, new GameObject[] { lane4WO2PH_0, lane4WO2PH_1, lane4WO2PH_2, lane4WO2PH_3, lane4WO2PH_4 }, lane4WO2Array, lane4WO2TransformArray, lane4WO2ArrayRB);
+		FillMovingPool (lane4WO3Selection, new GameObject[] { lane4WO3PH_0, lane4WO3PH_1, lane4WO3PH_2, lane4WO3PH_3, lane4WO3PH_4 }, lane4WO3Array, lane4WO3TransformArray, lane4WO3ArrayRB);
+
+		// The pins thrown: one under each bullet placeholder, tagged so the obstacles hand its
+		// placeholder's name to removeKinematicFromBullet.
+		bulletsChildArray = new GameObject[bulletsPHArrayLength];
+		bulletsChildArrayRB = new Rigidbody[bulletsPHArrayLength];
+		bulletsChildTransformArray = new Transform[bulletsPHArrayLength];
+		bulletFiredArray = new bool[bulletsPHArrayLength];
+		for (int i = 0; i < bulletsPHArrayLength; i++) {
+			bulletsChildArray [i] = Instantiate (pinSelection);
+			bulletsChildArray [i].tag = bulletTag;
+			bulletsChildTransformArray [i] = bulletsChildArray [i].transform;
+			bulletsChildTransformArray [i].SetParent (bulletsPHArray [i].transform, false);
+			bulletsChildArrayRB [i] = bulletsChildArray [i].AddComponent<Rigidbody> ();
+			bulletsChildArrayRB [i].mass = bulletMass;
+			bulletsChildArrayRB [i].isKinematic = true;
+			bulletsChildArray [i].AddComponent<MeshCollider> ().convex = true;
+		}
+
+		airplaneGO = Instantiate (airplaneSelection);
+		airplaneGO.transform.SetParent (airplanePH.transform, false);
+		airplaneStartingLocalPosition = airplaneGO.transform.localPosition;
+		airplaneStartingLocalRotation = airplaneGO.transform.localRotation;
+		// The meteors wait where MeteorReset parks them.
+		meteor1GO = Instantiate (meteorSelection, new Vector3 (-14, 10, -15), Quaternion.identity);
+		meteor2GO = Instantiate (meteorSelection, new Vector3 (-14, 10, -12), Quaternion.identity);
+		meteor1RB = meteor1GO.GetComponent<Rigidbody> ();
+		meteor2RB = meteor2GO.GetComponent<Rigidbody> ();
+		meteor1RB.isKinematic = true;
+		meteor2RB.isKinematic = true;
+		meteor1Fire = Instantiate (meteorFireSelection);
+		meteor2Fire = Instantiate (meteorFireSelection);
+		treadmill1 = Instantiate (treadmill1Prefab);
+		treadmill1.transform.SetParent (treadmillPH, false);
+		treadmill1MR = treadmill1.GetComponent<MeshRenderer> ();
+
+		// Floor: eleven tiles 3 apart from z -5 (startinglineMinus5Center to Plus25Center), then
+		// the water as tile 11. Each of the first rows gets what Update gives a recycled tile; the
+		// tile counter is the loop variable because Lane6WOMovement reads it.
+		startinglinePlus33Water = Instantiate (waterSelection, new Vector3 (1, 0, 33), Quaternion.Euler (0, 180, 0));
+		floorObjectsArray [11] = startinglinePlus33Water;
+		for (floorObjectsArrayCounter = 0; floorObjectsArrayCounter < 11; floorObjectsArrayCounter++) {
+			int z = floorObjectsArrayCounter * 3 - 5;
+			floorObjectsArray [floorObjectsArrayCounter] = Instantiate (centerSelection, new Vector3 (1, 0, z), Quaternion.identity);
+			if (floorObjectsArrayCounter != 10 && floorObjectsArrayCounter != 0) {
+				WOStationaryMovement (z);
+				Lane6WOMovement (z);
+			}
+			if (floorObjectsArrayCounter >= 3 && floorObjectsArrayCounter <= 9) {
+				JumpRampMoreMovement (z);
+			}
+			MoveBuildings (z);
+		}
+		floorObjectsArrayCounter = 0;
+
+		//--------Routines----
+
+		Preloads1 ();
+		StartCoroutine ("TreadmillAnimation");
+		// Every 0.5 s. CatchAndReset runs right after Relocate, on the player z that Relocate saved.
+		InvokeRepeating ("WOMovingLane2And4Relocate", 0.5f, 0.5f);
+		InvokeRepeating ("WOLane2And4CatchAndReset", 0.5f, 0.5f);
+		InvokeRepeating ("AirplaneRelocate", 0.5f, 0.5f);
+		InvokeRepeating ("WOStationaryRBReset", 0.5f, 0.5f);
+		InvokeRepeating ("JumpRampEvaluate", 0.5f, 0.5f);
+	}
+
+	/// <summary>
+	/// Fills one lane 2 or 4 pool: each object is parked under its placeholder, whose name tells it
+	/// apart in setMovingObjectToNotMoving and AddYForceToWorldObjectMoving.
+	/// </summary>
+	void FillMovingPool (GameObject selection, GameObject[] placeholders, GameObject[] pool, Transform[] transforms, Rigidbody[] bodies) {
+		for (int i = 0; i < pool.Length; i++) {
+			pool [i] = Instantiate (selection);
+			transforms [i] = placeholders [i].transform;
+			pool [i].transform.SetParent (transforms [i], false);
+			bodies [i] = pool [i].GetComponent<Rigidbody> ();
+		}
+	}
+
 	// Update is called once per frame
 	void Update () {
 		

@@ -73,6 +73,7 @@ public partial class Loader : MonoBehaviour {
     public AudioClip vikingClip;
     public AudioClip mormonClip;
     public AudioClip hunterClip;
+    public AudioClip sasqClip;
     public AudioClip grimClip;
     public AudioClip jackClip;
     public AudioClip queenClip;
