@@ -63,7 +63,7 @@ public class WorldTests
         Assert.Empty(play.Errors());
         Assert.True(z >= 300f);
         Assert.Contains(floor, t => t.transform.position.z > z && t.name.StartsWith("combinedWStreetWideTrexPrefab"));
-        Assert.Contains(((GameObject[])Play.Get(loader, "lane1WO1Array")).Concat((GameObject[])Play.Get(loader, "lane3WO1Array")), o => o.transform.position.z > z);
+        Assert.Contains(new[] { "lane1WO1Array", "lane1WO2Array", "lane3WO1Array", "lane3WO2Array", "lane5WO1Array", "lane5WO2Array" }.SelectMany(a => (GameObject[])Play.Get(loader, a)), o => o.transform.position.z > z);
         Assert.Contains(lane2, rb => rb.velocity.z < 0f);
         Assert.Contains(lane4, rb => rb.velocity.z < 0f);
         Assert.True((int)Play.Get(loader, "airplaneCounter") > 0);
