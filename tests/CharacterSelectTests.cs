@@ -22,8 +22,6 @@ public class CharacterSelectTests
 
     static int Centred(ScrollRectSnapController_CharSelect select, string field) { return (int)Play.Get(select, field); }
 
-    static string[] Errors(Play play) { return play.Errors().Where(e => !e.Contains("at Loader.")).ToArray(); }
-
     [Fact]
     public void ChosenCharacterAndUnicycleRideTheNextSceneAndStaySaved()
     {
@@ -48,14 +46,14 @@ public class CharacterSelectTests
         Assert.Equal(1, ScrollRectSnapController_CharSelect.characterStatic);
         Assert.Equal(1, ScrollRectSnapController_CharSelect.previousUnicycleSelection);
         Assert.Equal(1, ScrollRectSnapController_CharSelect.unicycleStatic);
-        Assert.Empty(Errors(play));
+        Assert.Empty(play.Errors());
 
         Play again = MenuOpen(new Play(play.Folder));
         select = again.Find<ScrollRectSnapController_CharSelect>();
         Assert.Equal(1, Centred(select, "minButtonNumber"));
         Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
         Assert.Equal(1, ScrollRectSnapController_CharSelect.unicycleStatic);
-        Assert.Empty(Errors(again));
+        Assert.Empty(again.Errors());
     }
 
     [Theory]
@@ -75,6 +73,6 @@ public class CharacterSelectTests
         Assert.Equal(unlocked == 0, play.Printed("Not Enough Coins"));
         ScrollRectSnapController_CharSelect.SerializeUnicycleLoad();
         Assert.Equal(unlocked, ScrollRectSnapController_CharSelect.lockedUnicycleArray[2]);
-        Assert.Empty(Errors(play));
+        Assert.Empty(play.Errors());
     }
 }

@@ -31,7 +31,6 @@ public class GameOverTests
         return panel;
     }
 
-    static void NoErrors(Play play) { Assert.DoesNotContain(play.Errors(), e => !e.Contains("at Loader.Update()")); }
 
     [Fact]
     public void GameOverPanelNeverOffersEitherOfTheLastTwoOffers()
@@ -46,7 +45,7 @@ public class GameOverTests
         }
         Assert.Equal(0, shown[0]);
         for (int i = 1; i < shown.Count; i++) Assert.DoesNotContain(shown[i], shown.Skip(Math.Max(0, i - 2)).Take(Math.Min(i, 2)));
-        NoErrors(play);
+        Assert.Empty(play.Errors());
     }
 
     [Fact]
@@ -66,7 +65,7 @@ public class GameOverTests
         Die(play);
         play.Do("call GameOverPanelController.FreeGiftButtonPress", "frames 120");
         Assert.InRange(CoinStuff.coinCount, 650, 800);
-        NoErrors(play);
+        Assert.Empty(play.Errors());
     }
 
     [Fact]
@@ -98,7 +97,7 @@ public class GameOverTests
         Assert.False(play.Find<UnicycleSalesPitchPanelController>().gameObject.activeSelf);
         Assert.True(panel.gameObject.activeSelf);
         Assert.Equal(2, PlayerPrefs.GetInt("TryItOutWoodenUni", 0));
-        NoErrors(play);
+        Assert.Empty(play.Errors());
     }
 
     [Fact]
@@ -117,7 +116,7 @@ public class GameOverTests
         Assert.False(panel.secretUnlockCharInfoPanel.activeSelf);
         ScrollRectSnapController_CharSelect.SerializeCharacterLoad();
         Assert.Equal(new[] { 1, 1 }, ScrollRectSnapController_CharSelect.lockedArray.Skip(73).Take(2));
-        NoErrors(play);
+        Assert.Empty(play.Errors());
     }
 
     [Fact]
@@ -136,6 +135,6 @@ public class GameOverTests
         AndroidRateUsPopUp.Answer = AndroidDialogResult.REMIND;
         Assert.Single(FrameLoop.Lines, l => l.StartsWith("Dialog: Rate Us"));
         Assert.Equal(1, ScrollRectSnapController_CharSelect.lockedArray[65]);
-        NoErrors(play);
+        Assert.Empty(play.Errors());
     }
 }

@@ -31,7 +31,7 @@ public class MenuTests
 
         play.Do("call PrizeMachineController.ClosePrizeMachineButtonPress");
         Assert.False(PrizeMachineController.prizeMachineOpen);
-        Assert.DoesNotContain(play.Errors(), e => !e.Contains("Loader"));
+        Assert.Empty(play.Errors());
     }
 
     [Fact]

@@ -6,8 +6,6 @@ public class PurchaseTests
 {
     static int[] Locked { get { return ScrollRectSnapController_CharSelect.lockedArray; } }
 
-    // Loader's Start is another issue's: its exceptions are left out.
-    static void NoErrors(Play p) { Assert.DoesNotContain(p.Errors(), e => !e.Contains("at Loader.")); }
 
     [Fact]
     public void PurchasesUnlockAndSaveOnlyWhenTheStorePays()
@@ -35,7 +33,7 @@ public class PurchaseTests
         Assert.Equal(1, Locked[2]);
         Assert.Equal(coins + 7500, CoinStuff.coinCount);
         Assert.Equal(3, FrameLoop.Lines.Count(l => l == "Scene loaded: Scene1"));
-        NoErrors(p);
+        Assert.Empty(p.Errors());
 
         // A new start: button 3's character comes back from the save alone; the store still owns the pig, whose bonus is not paid again, nor the consumed pack.
         AndroidInAppPurchaseManager.ResetStore();
@@ -43,7 +41,7 @@ public class PurchaseTests
         Play.InScene1(p.Folder);
         Assert.Equal(new[] { 1, 1 }, new[] { Locked[2], Locked[3] });
         Assert.Equal(coins + 7500, CoinStuff.coinCount);
-        NoErrors(p);
+        Assert.Empty(p.Errors());
         AndroidInAppPurchaseManager.ResetStore();
     }
 
@@ -60,7 +58,7 @@ public class PurchaseTests
         p.Do("call SettingsButton.SettingsButtonPress", "call RestorePurchasesButton.RestorePurchasesButtonPress", "frames 5");
         Assert.Equal(1, Locked[3]);
         Assert.True(p.Printed("Restore Complete"));
-        NoErrors(p);
+        Assert.Empty(p.Errors());
         AndroidInAppPurchaseManager.ResetStore();
     }
 }
