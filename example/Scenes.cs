@@ -64,6 +64,8 @@ public static class Scenes
         coin.GetComponent<Coin1>().coinParent = coin.transform;
         Prefab("jumprampPrefab").tag = "JumpTrigger";
         Prefab("car1Prefab", typeof(Car1Collision));
+        Prefab("car2Prefab").tag = "WorldObjectMovingLane2";
+        Prefab("golfCart1Prefab").tag = "WorldObjectMovingLane4";
         Make("mainCamera", typeof(CameraScript), typeof(Camera));
         Make("mainCameraDuplicate", typeof(CameraScriptDuplicate), typeof(Camera)).SetActive(false);
         Make("canvasLoading", typeof(CanvasLoadingController), typeof(Animator));
@@ -183,7 +185,7 @@ public static class Scenes
         return all.FirstOrDefault(c => c.gameObject.activeInHierarchy) ?? all.FirstOrDefault();
     }
 
-    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent.</summary>
+    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent, and started (one frame) as the engine starts it before physics.</summary>
     public static Component Obstacle(string className)
     {
         Type type = game.GetType(className);
@@ -191,15 +193,20 @@ public static class Scenes
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(className));
         g.transform.SetParent(parent.transform, false);
         typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(g, null);
+        if (type == typeof(Bomb1)) g.AddComponent<Rotator1>(); // the bomb spins, as a coin does
         FrameLoop.Place(parent);
+        FrameLoop.Step();
         return g.GetComponent<Component>() == null ? null : (Component)FrameLoop.FindAll(type).Last();
     }
 
-    /// <summary>The collider that touches: the rider's for Player, else a blank one with the tag.</summary>
+    /// <summary>The collider that touches: the rider's for Player, else the scene's body with the tag (a pin still held
+    /// for Bullet, else one driving toward the rider first), else a blank one with the tag under a blank parent.</summary>
     public static Collider Collider(string tag)
     {
         PlayerController player = FrameLoop.Find<PlayerController>();
         if (tag == "Player" && player != null) return player.GetComponent<CharacterController>();
+        Rigidbody body = FrameLoop.FindAll<Rigidbody>().Where(r => r.gameObject.activeInHierarchy && r.CompareTag(tag)).OrderBy(r => tag == "Bullet" ? !r.isKinematic : r.velocity.z >= 0f).FirstOrDefault();
+        if (body != null) return body.GetComponent<Collider>();
         GameObject parent = FrameLoop.MakePlaceholder(new GameObject(tag + "Parent"));
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(tag));
         g.tag = tag;
