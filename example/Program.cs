@@ -86,10 +86,12 @@ public static class Program
         FrameLoop.Call(target, parts[1]);
     }
 
-    /// <summary>A contact, as physics would report it, from a collider with the tag.</summary>
+    /// <summary>A contact, as physics would report it, from a collider with the tag, on the scene's active object carrying
+    /// the class, else on a new one (one made for an earlier contact is not the scene's: the next contact meets the next of its kind).</summary>
     public static void Hit(string className, string tag)
     {
-        Component target = Scenes.Find(className) ?? Scenes.Obstacle(className);
+        Component target = Scenes.Find(className);
+        if (target == null || !target.gameObject.activeInHierarchy || target.name == className) target = Scenes.Obstacle(className);
         FrameLoop.SendTrigger(target.gameObject, Scenes.Collider(tag));
     }
 
