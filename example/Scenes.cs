@@ -117,11 +117,12 @@ public static class Scenes
     static GameObject Make(string name, params Type[] components)
     {
         GameObject g = new GameObject(name);
-        MethodInfo add = typeof(GameObject).GetMethod("AddComponent");
-        foreach (Type t in components) add.MakeGenericMethod(t).Invoke(g, null);
+        foreach (Type t in components) Add(g, t);
         named[name] = g;
         return g;
     }
+
+    static Component Add(GameObject g, Type type) { return (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(g, null); }
 
     /// <summary>A prefab carrying the given scripts: not live, and answering for its art's engine components.</summary>
     static GameObject Prefab(string name, params Type[] components)
@@ -171,9 +172,7 @@ public static class Scenes
     static Component Component(GameObject g, Type type)
     {
         Component c = (Component)typeof(GameObject).GetMethod("GetComponent").MakeGenericMethod(type).Invoke(g, null);
-        if (c == null && type.Assembly == typeof(GameObject).Assembly)
-            c = (Component)typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(g, null);
-        return c;
+        return c == null && type.Assembly == typeof(GameObject).Assembly ? Add(g, type) : c;
     }
 
     /// <summary>The scene's active object carrying the class, else its first inactive one.</summary>
@@ -192,11 +191,11 @@ public static class Scenes
         GameObject parent = FrameLoop.MakePlaceholder(new GameObject(className + "PH"));
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(className));
         g.transform.SetParent(parent.transform, false);
-        typeof(GameObject).GetMethod("AddComponent").MakeGenericMethod(type).Invoke(g, null);
+        Component script = Add(g, type);
         if (type == typeof(Bomb1)) g.AddComponent<Rotator1>(); // the bomb spins, as a coin does
         FrameLoop.Place(parent);
         FrameLoop.Step();
-        return g.GetComponent<Component>() == null ? null : (Component)FrameLoop.FindAll(type).Last();
+        return script;
     }
 
     /// <summary>The collider that touches: the rider's for Player, else the scene's body with the tag (a pin still held
