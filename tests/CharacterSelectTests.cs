@@ -4,13 +4,7 @@ using Xunit;
 
 public class CharacterSelectTests
 {
-    static Play MenuOpen(Play play)
-    {
-        PlayerPrefs.SetInt("DataPrivacyPopUpSeenAlready_v3", 1);
-        PlayerPrefs.SetInt("TutorialSeenAlready", 1);
-        return play.Do("frames 400", "call CanvasLoadingController.SetLoadingAnimationEndedTrue", "frames 10",
-            "call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60");
-    }
+    static Play MenuOpen(string folder = null) { return Play.InScene1(folder).Do("call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60"); }
 
     /// <summary>A finger drags a row (characters at the screen's centre, unicycles 400 pixels lower) by dx and lets go; the carousel then snaps.</summary>
     static void Drag(Play play, float dx, string unicycle = "")
@@ -25,7 +19,7 @@ public class CharacterSelectTests
     [Fact]
     public void ChosenCharacterAndUnicycleRideTheNextSceneAndStaySaved()
     {
-        Play play = MenuOpen(new Play());
+        Play play = MenuOpen();
         ScrollRectSnapController_CharSelect.lockedUnicycleArray[1] = 1;
         ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
 
@@ -48,7 +42,7 @@ public class CharacterSelectTests
         Assert.Equal(1, ScrollRectSnapController_CharSelect.unicycleStatic);
         Assert.Empty(play.Errors());
 
-        Play again = MenuOpen(new Play(play.Folder));
+        Play again = MenuOpen(play.Folder);
         select = again.Find<ScrollRectSnapController_CharSelect>();
         Assert.Equal(1, Centred(select, "minButtonNumber"));
         Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
@@ -61,7 +55,7 @@ public class CharacterSelectTests
     [InlineData(4999, 0, 4999)]
     public void UnicycleForFiveThousandCoins(int coins, int unlocked, int left)
     {
-        Play play = MenuOpen(new Play());
+        Play play = MenuOpen();
         CoinStuff.coinCount = coins;
         ScrollRectSnapController_CharSelect select = play.Find<ScrollRectSnapController_CharSelect>();
         Drag(play, -310f, "Unicycle");

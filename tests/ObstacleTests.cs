@@ -20,14 +20,7 @@ public class ObstacleTests
             && Regex.IsMatch(t.Name, "^(" + pattern + ")")).Select(t => t.Name).OrderBy(n => n);
     }
 
-    static Play Run()
-    {
-        Play play = new Play();
-        PlayerPrefs.SetInt("DataPrivacyPopUpSeenAlready_v3", 1);
-        PlayerPrefs.SetInt("TutorialSeenAlready", 1);
-        while (FrameLoop.ActiveScene != "Scene1") play.Do("frames 10");
-        return play.Do("call CanvasLoadingController.SetLoadingAnimationEndedTrue", "frames 30", "call StartButton.StartButtonPress", "frames 10");
-    }
+    static Play Run() { return Play.InScene1().Do("call StartButton.StartButtonPress", "frames 10"); }
 
     static int Get(Loader l, string counter) { return (int)Play.Get(l, counter); }
     static int Loose(Loader l) { return ((Rigidbody[])Play.Get(l, "bulletsChildArrayRB")).Count(r => !r.isKinematic); }

@@ -6,19 +6,14 @@ using Xunit;
 public class WorldTests
 {
     /// <summary>A run started in Scene1, past the consent and the tutorial.</summary>
-    static Play Run(Play play)
-    {
-        PlayerPrefs.SetInt("DataPrivacyPopUpSeenAlready_v3", 1);
-        PlayerPrefs.SetInt("TutorialSeenAlready", 1);
-        return play.Do("frames 400", "call CanvasLoadingController.SetLoadingAnimationEndedTrue", "frames 30", "call StartButton.StartButtonPress", "frames 10");
-    }
+    static Play Run(string folder = null) { return Play.InScene1(folder).Do("call StartButton.StartButtonPress", "frames 10"); }
 
     static string Text<T>(Play play) where T : Component { return play.Find<T>().GetComponent<Text>().text; }
 
     [Fact]
     public void RampJumpScoresAndFlashesTheRamps()
     {
-        Play play = Run(new Play());
+        Play play = Run();
         Loader loader = play.Find<Loader>();
         GameObject ramp = (GameObject)Play.Get(loader, "jumpRamp1");
         FrameLoop.SendTrigger(play.Find<PlayerController>().gameObject, ramp.GetComponent<BoxCollider>());
@@ -30,7 +25,7 @@ public class WorldTests
     [Fact]
     public void TapThrowsAPinThatATargetPushes()
     {
-        Play play = Run(new Play()).Do("tap", "frames 10");
+        Play play = Run().Do("tap", "frames 10");
         Loader loader = play.Find<Loader>();
         Transform rider = play.Find<PlayerController>().transform;
         Assert.True(loader.bulletsMovingArray[0]);
@@ -43,10 +38,10 @@ public class WorldTests
     [Fact]
     public void CoinIsCountedAndSavedAtDeath()
     {
-        Play play = Run(new Play()).Do("hit Coin1", "frames 5");
+        Play play = Run().Do("hit Coin1", "frames 5");
         Assert.Equal("1", Text<CoinText>(play));
         play.Do("hit Car1Collision", "frames 200");
-        Run(new Play(play.Folder));
+        Run(play.Folder);
         Assert.Equal("1", Text<CoinText>(play));
     }
 
@@ -55,7 +50,7 @@ public class WorldTests
     {
         Play play = new Play();
         ScrollRectSnapController_CharSelect.SerializeCharacterSelectionSave(3);
-        Run(play).Do("frames 3700");
+        Run(play.Folder).Do("frames 3700");
         Loader loader = play.Find<Loader>();
         float z = play.Find<PlayerController>().transform.position.z;
         GameObject[] floor = (GameObject[])Play.Get(loader, "floorObjectsArray");
@@ -74,7 +69,7 @@ public class WorldTests
     [Fact]
     public void CarEndsTheRunInTheGameOverPanel()
     {
-        Play play = Run(new Play()).Do("hit Car1Collision", "frames 200");
+        Play play = Run().Do("hit Car1Collision", "frames 200");
         Assert.True(PlayerController.playerDead);
         Assert.NotNull(Play.Get(play.Find<Loader>(), "pin1DeathScene"));
         Assert.True(play.Find<GameOverPanelController>().gameObject.activeSelf);
@@ -84,17 +79,17 @@ public class WorldTests
     [Fact]
     public void BestScoreIsShownAfterARestart()
     {
-        Play play = Run(new Play()).Do("hit PlayerController JumpTrigger", "hit Car1Collision", "frames 200");
+        Play play = Run().Do("hit PlayerController JumpTrigger", "hit Car1Collision", "frames 200");
         Assert.StartsWith("NEW BEST 1", Text<ScoreTextBest>(play));
-        Run(new Play(play.Folder)).Do("hit Car1Collision", "frames 200");
+        Run(play.Folder).Do("hit Car1Collision", "frames 200");
         Assert.StartsWith("BEST 1", Text<ScoreTextBest>(play));
     }
 
     [Fact]
     public void SecretCounterIsKeptAcrossARestart()
     {
-        Play play = Run(new Play()).Do("hit Car1Collision", "frames 200");
-        Run(new Play(play.Folder));
+        Play play = Run().Do("hit Car1Collision", "frames 200");
+        Run(play.Folder);
         Assert.Equal(1, (int)Play.Get(play.Find<Loader>(), "carRunIntoCounter"));
     }
 }
