@@ -1947,7 +1947,7 @@ public partial class Loader : MonoBehaviour {
     /// This is 5, while lane 1 declares eight objects per group.
     /// </summary>
     int lane1WO1ArrayRBLength = 5; 
-    int lane0WO1ArrayLength = 5; 
+    int lane0WO1ArrayLength = 8; 
     int lane6WO1ArrayLength = 5; 
 
     int lane0WO1Counter = 0; 

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -50,6 +51,8 @@ public class WorldTests
     {
         Play play = new Play();
         ScrollRectSnapController_CharSelect.SerializeCharacterSelectionSave(3);
+        // The ride's rolls are fixed: a porch walker comes only on rows whose last coin left its side free, and coins are rare.
+        typeof(Random).GetField("generator", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, new System.Random(0));
         Run(play.Folder).Do("frames 3700");
         Loader loader = play.Find<Loader>();
         float z = play.Find<PlayerController>().transform.position.z;
@@ -64,6 +67,7 @@ public class WorldTests
         Assert.True((int)Play.Get(loader, "airplaneCounter") > 0);
         Assert.False(((Rigidbody)Play.Get(loader, "meteor1RB")).isKinematic);
         Assert.Same(loader.grimReaperTrexPrefab, ((GameObject[])Play.Get(loader, "lane0WOSelectionArray"))[7]);
+        Assert.All((GameObject[])Play.Get(loader, "lane0WO1Array"), walker => Assert.Equal(-3f, walker.transform.position.x));
     }
 
     [Fact]
