@@ -471,6 +471,9 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 		for (int i = 0; data != null && i < fields.Length; i++) {
 			lockedArray [i] = (int)fields [i].GetValue (data);
 		}
+		// The first two characters are always available, whatever the save holds.
+		lockedArray [0] = 1;
+		lockedArray [1] = 1;
 	}
 
 	public static void SerializeUnicycleSave() {
@@ -489,6 +492,8 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 			lockedUnicycleArray [1] = data.goldenUniUnlocked;
 			lockedUnicycleArray [2] = data.realGoldenUniUnlocked;
 		}
+		// The first unicycle is always available, whatever the save holds.
+		lockedUnicycleArray [0] = 1;
 	}
 
 	static void SaveSelection(string fileName, int selection) {

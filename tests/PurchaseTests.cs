@@ -58,6 +58,11 @@ public class PurchaseTests
         p.Do("call SettingsButton.SettingsButtonPress", "call RestorePurchasesButton.RestorePurchasesButtonPress", "frames 5");
         Assert.Equal(1, Locked[3]);
         Assert.True(p.Printed("Restore Complete"));
+        // The always-available characters stay owned after the restore's load: the cow offers Play.
+        p.Do("call ScrollRectSnapController_CharSelect.CharSelectorOpenButtonPress", "frames 60");
+        ScrollRectSnapController_CharSelect select = p.Find<ScrollRectSnapController_CharSelect>();
+        Assert.Equal("4/87", select.charCountText.text);
+        Assert.True(select.playButton.gameObject.activeSelf);
         Assert.Empty(p.Errors());
         AndroidInAppPurchaseManager.ResetStore();
     }

@@ -27,7 +27,7 @@ public class SaveTests
         Assert.Equal(88, ScrollRectSnapController_CharSelect.lockedArray.Length);
         Assert.Equal(1, ScrollRectSnapController_CharSelect.lockedArray[86]);
         Assert.Equal(0, ScrollRectSnapController_CharSelect.lockedArray[87]);
-        Assert.Equal(new[] { 0, 0, 1 }, ScrollRectSnapController_CharSelect.lockedUnicycleArray);
+        Assert.Equal(new[] { 1, 0, 1 }, ScrollRectSnapController_CharSelect.lockedUnicycleArray);
         Assert.Equal(86, ScrollRectSnapController_CharSelect.previousCharacterSelection);
         Assert.Equal(2, ScrollRectSnapController_CharSelect.previousUnicycleSelection);
     }
