@@ -412,8 +412,8 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
     }
     /// <summary>
     /// Coroutine behind the coin unlock. It hides the three panel buttons first, so a second tap
-    /// cannot start another cash-in during the 0.2 second pause. Whatever the outcome, this method
-    /// never turns them back on.
+    /// cannot start another cash-in during the 0.2 second pause. Update turns them back on, or
+    /// leaves the close buttons of the owned unicycle, once the flag is cleared.
     /// </summary>
     IEnumerator CashInCoinsForUnicycle()
     {

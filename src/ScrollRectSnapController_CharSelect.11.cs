@@ -232,7 +232,9 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 	/// <summary>
 	/// While the selector is open, each row snaps to the button nearest its centre object, as the
 	/// prize machine's row does, and the centred character shows its name and play, or buy with its
-	/// price when it is locked.
+	/// price when it is locked, or its question mark when it has an info panel instead. A locked
+	/// unicycle shows its question mark; while its info panel is open, the panel's buttons follow
+	/// the cash-in as UnicycleSalesPitchPanelController.ButtonsCheck keeps its twin's.
 	/// </summary>
 	void Update() {
 
@@ -272,14 +274,14 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 				nameTextArray [i].enabled = (i == minButtonNumber);
 			}
 
+			bool questionMark = false;
 			if (lockedArray [minButtonNumber] == 1) {
 				playButton.gameObject.SetActive (true);
 				buyButton.gameObject.SetActive (false);
 			} else {
 				playButton.gameObject.SetActive (false);
-				buyButton.gameObject.SetActive (true);
-				// The same characters as BuyStandardCharacterButtonPressAndPause buys; any other
-				// shows no price.
+				// The same characters as BuyStandardCharacterButtonPressAndPause buys; the others
+				// (the pig and the secret characters) have a case in CharSelectQuestionMarkButtonPress.
 				switch (minButtonNumber) {
 				case 3: charSelectBuyButtonPriceText.text = localPriceTrex; break;
 				case 4: charSelectBuyButtonPriceText.text = localPriceKyleTheLlama; break;
@@ -342,8 +344,23 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 				case 85: charSelectBuyButtonPriceText.text = localPriceMammoth; break;
 				case 86: charSelectBuyButtonPriceText.text = localPricePugW; break;
 				case 87: charSelectBuyButtonPriceText.text = localPriceHorse; break;
-				default: charSelectBuyButtonPriceText.text = ""; break;
+				default: charSelectBuyButtonPriceText.text = ""; questionMark = true; break;
 				}
+				buyButton.gameObject.SetActive (!questionMark);
+			}
+			// Each question mark shows again once the panel it opened is closed.
+			questionMarkButton.gameObject.SetActive (questionMark && !pigInfoPanel.activeSelf && !secretUnlockCharInfoPanel.activeSelf);
+			unicycleQuestionMarkButton.gameObject.SetActive (lockedUnicycleArray [unicycleButtonNumber] == 0 && !pressedUnicycleQuestionMarkButton);
+
+			// The unicycle info panel: its buttons hide while a cash-in is pending and come back when it
+			// ends; once the unicycle is owned only its close buttons are left.
+			if (pressedUnicycleQuestionMarkButton) {
+				bool owned = lockedUnicycleArray [unicycleButtonNumber] == 1;
+				unicycleInfoPanelCloseButton.SetActive (owned || !pressedCashInCoinsForUnicycleButton);
+				unicycleUnlockedCloseButton.SetActive (owned);
+				screenshotButtonUniInfoPanel.SetActive (owned);
+				cashInCoinsForUnicycleButton.SetActive (!owned && !pressedCashInCoinsForUnicycleButton);
+				buyUnicycleButton.gameObject.SetActive (!owned && !pressedCashInCoinsForUnicycleButton);
 			}
 		}
 	}
