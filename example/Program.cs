@@ -1,6 +1,7 @@
 // The host's part: starts the game at its first scene and plays the engine for it, one command a line
 // from standard input (frames, touches, the back key, UI clicks, contacts, the screen, quit).
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -99,7 +100,13 @@ public static class Program
     {
         foreach (Text t in FrameLoop.FindAll<Text>().Where(t => t.isActiveAndEnabled && t.text.Length > 0))
             Console.WriteLine("text " + t.name + ": " + t.text);
-        foreach (GameObject g in FrameLoop.FindAll<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name.EndsWith("Panel") && !FrameLoop.IsPlaceholder(g)))
-            Console.WriteLine("panel " + g.name);
+        foreach (string panel in Shown("Panel")) Console.WriteLine("panel " + panel);
+        Console.WriteLine("buttons: " + string.Join(" ", Shown("Button")));
+    }
+
+    /// <summary>The names of the scene's active objects (not blank placeholders) whose names end with the suffix.</summary>
+    static IEnumerable<string> Shown(string suffix)
+    {
+        return FrameLoop.FindAll<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name.EndsWith(suffix) && !FrameLoop.IsPlaceholder(g)).Select(g => g.name);
     }
 }

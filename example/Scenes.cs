@@ -102,6 +102,10 @@ public static class Scenes
         charSelect.panelScrollDirection = Scroller(charSelect.buttonArray[0].transform.parent, 0f);
         charSelect.panelScrollDirectionUnicycles = Scroller(charSelect.buttonArrayUnicycles[0].transform.parent, -400f);
         charSelect.unicycleArray = Row<Transform>("unicycles", 3, 0f).Select(t => t.gameObject).ToArray();
+        foreach (string button in new[] { "playButton", "buyButton", "questionMarkButton", "unicycleQuestionMarkButton" }) Make(button).SetActive(false);
+        GameObject unicycleInfoPanel = Make("unicycleInfoPanel");
+        foreach (string button in new[] { "unicycleInfoPanelCloseButton", "unicycleUnlockedCloseButton", "cashInCoinsForUnicycleButton", "buyUnicycleButton" }) Make(button).transform.SetParent(unicycleInfoPanel.transform, false);
+        unicycleInfoPanel.SetActive(false);
         Make("pigInfoPanel", typeof(PigInfoPanelController)).SetActive(false);
         Make("settingsButton", typeof(SettingsButton), typeof(Button));
         Make("settingsPanel", typeof(SettingsPanelController)).SetActive(false);
