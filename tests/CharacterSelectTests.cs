@@ -27,10 +27,18 @@ public class CharacterSelectTests
         Assert.Equal(3, Centred(select, "minButtonNumber"));
         Assert.Equal(-450f, select.scrollPanel.anchoredPosition.x, 1);
         Assert.True(select.nameTextArray[3].enabled && !select.nameTextArray[1].enabled);
-        Assert.True(select.buyButton.gameObject.activeSelf && !select.playButton.gameObject.activeSelf);
+        Assert.True(select.buyButton.gameObject.activeSelf && !select.playButton.gameObject.activeSelf && !select.questionMarkButton.gameObject.activeSelf);
         Assert.Equal(AndroidInAppPurchaseManager.Client.Inventory.GetProductDetails("com.quavoro.supermadcow.rex").LocalizedPrice, select.charSelectBuyButtonPriceText.text);
 
-        Drag(play, 310f);
+        Drag(play, 160f);
+        Assert.Equal(2, Centred(select, "minButtonNumber"));
+        Assert.True(select.questionMarkButton.gameObject.activeSelf && !select.buyButton.gameObject.activeSelf);
+        play.Do("call ScrollRectSnapController_CharSelect.CharSelectQuestionMarkButtonPress", "frames 10");
+        Assert.True(select.pigInfoPanel.activeSelf && !select.questionMarkButton.gameObject.activeSelf);
+        play.Do("call ScrollRectSnapController_CharSelect.PigInfoPanelCloseButtonPress", "frames 10");
+        Assert.True(select.questionMarkButton.gameObject.activeSelf);
+
+        Drag(play, 150f);
         Drag(play, -160f, "Unicycle");
         Assert.Equal(1, Centred(select, "unicycleButtonNumber"));
         Assert.True(select.playButton.gameObject.activeSelf && !select.buyButton.gameObject.activeSelf);
@@ -65,6 +73,12 @@ public class CharacterSelectTests
         Assert.Equal(left, CoinStuff.coinCount);
         Assert.Equal(unlocked, ScrollRectSnapController_CharSelect.lockedUnicycleArray[2]);
         Assert.Equal(unlocked == 0, play.Printed("Not Enough Coins"));
+        Assert.True(select.unicycleInfoPanelCloseButton.activeSelf);
+        Assert.Equal(unlocked == 1, select.unicycleUnlockedCloseButton.activeSelf);
+        Assert.Equal(unlocked == 0, select.cashInCoinsForUnicycleButton.activeSelf);
+        Assert.Equal(unlocked == 0, select.buyUnicycleButton.gameObject.activeSelf);
+        play.Do("call ScrollRectSnapController_CharSelect.UnicycleInfoPanelCloseButtonPress", "frames 10");
+        Assert.Equal(unlocked == 0, select.unicycleQuestionMarkButton.gameObject.activeSelf);
         ScrollRectSnapController_CharSelect.SerializeUnicycleLoad();
         Assert.Equal(unlocked, ScrollRectSnapController_CharSelect.lockedUnicycleArray[2]);
         Assert.Empty(play.Errors());
