@@ -1,5 +1,5 @@
 // The host's part: starts the game at its first scene and plays the engine for it, one command a line
-// from standard input (frames, touches, the back key, UI clicks, contacts, the screen, quit).
+// from standard input (frames, touches, the back key, UI clicks, contacts, pause and resume, the screen, quit).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -47,6 +47,7 @@ public static class Program
             case "key": Input.Set(new Touch[0], new[] { KeyCode.Escape }); FrameLoop.Step(); break;
             case "call": Call(w[1]); break;
             case "hit": Hit(w[1], w.Length > 2 ? w[2] : "Player"); break;
+            case "pause": case "resume": FrameLoop.SendApplicationPause(w[0] == "pause"); break;
             case "screen": Screen(); break;
             default: Console.WriteLine("unknown command: " + w[0]); break;
         }
