@@ -83,8 +83,13 @@ public static class Program
     {
         string[] parts = classDotMethod.Split('.');
         Component target = Scenes.Find(parts[0]);
-        if (target == null) { Console.WriteLine("no object carries " + parts[0]); return; }
-        FrameLoop.Call(target, parts[1]);
+        if (Carried(target, parts[0])) FrameLoop.Call(target, parts[1]);
+    }
+
+    static bool Carried(Component target, string className)
+    {
+        if (target == null) Console.WriteLine("no object carries " + className);
+        return target != null;
     }
 
     /// <summary>A contact, as physics would report it, from a collider with the tag, on the scene's active object carrying
@@ -93,7 +98,7 @@ public static class Program
     {
         Component target = Scenes.Find(className);
         if (target == null || !target.gameObject.activeInHierarchy || target.name == className) target = Scenes.Obstacle(className);
-        FrameLoop.SendTrigger(target.gameObject, Scenes.Collider(tag));
+        if (Carried(target, className)) FrameLoop.SendTrigger(target.gameObject, Scenes.Collider(tag));
     }
 
     static void Screen()

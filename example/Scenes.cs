@@ -184,10 +184,12 @@ public static class Scenes
         return all.FirstOrDefault(c => c.gameObject.activeInHierarchy) ?? all.FirstOrDefault();
     }
 
-    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent, and started (one frame) as the engine starts it before physics.</summary>
+    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent, and started (one frame) as the engine starts it before physics;
+    /// none for a class the game doesn't have.</summary>
     public static Component Obstacle(string className)
     {
         Type type = game.GetType(className);
+        if (type == null) return null;
         GameObject parent = FrameLoop.MakePlaceholder(new GameObject(className + "PH"));
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(className));
         g.transform.SetParent(parent.transform, false);
