@@ -107,5 +107,7 @@ public static class Program
             Console.WriteLine("text " + t.name + ": " + t.text);
         foreach (GameObject g in FrameLoop.FindAll<Transform>().Select(t => t.gameObject).Where(g => g.activeInHierarchy && g.name.EndsWith("Panel") && !FrameLoop.IsPlaceholder(g)))
             Console.WriteLine("panel " + g.name);
+        PlayerController rider = FrameLoop.Find<PlayerController>();
+        if (rider != null) Console.WriteLine("rider " + rider.transform.position);
     }
 }
