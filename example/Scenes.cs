@@ -13,6 +13,8 @@ public static class Scenes
     static readonly Assembly game = typeof(Loader).Assembly;
     static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
     static bool sessionStarted;
+    // Chosen: the scene gives the coins' and the bomb's Rotator1 its speed, the scripts don't; half a turn a second.
+    const float spin = 180f;
 
     public static void Register()
     {
@@ -62,6 +64,7 @@ public static class Scenes
         loader.bulletsZVelocityArray = new float[24];
         GameObject coin = Prefab("coinPrefab", typeof(Coin1), typeof(Rotator1));
         coin.GetComponent<Coin1>().coinParent = coin.transform;
+        coin.GetComponent<Rotator1>().rotateSpeed = spin;
         Prefab("jumprampPrefab").tag = "JumpTrigger";
         Prefab("car1Prefab", typeof(Car1Collision));
         Prefab("car2Prefab").tag = "WorldObjectMovingLane2";
@@ -194,7 +197,7 @@ public static class Scenes
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(className));
         g.transform.SetParent(parent.transform, false);
         Component script = Add(g, type);
-        if (type == typeof(Bomb1)) g.AddComponent<Rotator1>(); // the bomb spins, as a coin does
+        if (type == typeof(Bomb1)) g.AddComponent<Rotator1>().rotateSpeed = spin; // the bomb spins, as a coin does
         FrameLoop.Place(parent);
         FrameLoop.Step();
         return script;
