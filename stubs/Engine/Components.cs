@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's built-in components and assets: physics bodies and colliders, renderers,
-// sound, particles, camera, light, animator, textures. Plain state; rigid bodies move under their forces.
+// sound, particles, camera, light, animator, textures. Plain state; rigid bodies move under their forces,
+// and a character controller stops on the floor (y 0).
 using System;
 
 namespace UnityEngine
@@ -37,9 +38,10 @@ namespace UnityEngine
     public class CapsuleCollider : Collider { }
     public class BoxCollider : Collider { }
 
+    /// <summary>Moves its transform, and stops on the floor as the floor tiles' colliders (their tops at y 0) would stop it.</summary>
     public class CharacterController : Collider
     {
-        public void Move(Vector3 motion) { transform.position = transform.position + motion; }
+        public void Move(Vector3 motion) { Vector3 p = transform.position + motion; transform.position = new Vector3(p.x, Math.Max(p.y, 0f), p.z); }
     }
 
     public class Texture : Object { }
