@@ -55,7 +55,11 @@ public static class Scenes
 
     static void Scene1()
     {
-        Make("player", typeof(PlayerController), typeof(CharacterController)).tag = "Player";
+        GameObject player = Make("player", typeof(PlayerController), typeof(CharacterController));
+        player.tag = "Player";
+        // Chosen: the scene gives a ramp's lift, the scripts don't; against the rider's fall of 30 a second
+        // squared, 12 lifts it about 2.3 high and lands it about 0.8 s later.
+        player.GetComponent<PlayerController>().jumpSpeed = 12f;
         Make("loader", typeof(Loader));
         Loader loader = named["loader"].GetComponent<Loader>();
         loader.airplanePH = Make("AirplanePH");
