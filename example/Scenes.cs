@@ -87,7 +87,6 @@ public static class Scenes
         Make("rateUsButton", typeof(RateUsButton));
         Make("plusButton", typeof(Button));
         Make("coinStuff", typeof(CoinStuff));
-        Make("scoreStuff", typeof(ScoreStuff));
         Make("coinText", typeof(CoinText), typeof(Text));
         Make("coinText1", typeof(CoinText1), typeof(Text));
         Make("scoreText", typeof(ScoreText), typeof(Text));
@@ -109,6 +108,7 @@ public static class Scenes
         charSelect.panelScrollDirection = Scroller(charSelect.buttonArray[0].transform.parent, 0f);
         charSelect.panelScrollDirectionUnicycles = Scroller(charSelect.buttonArrayUnicycles[0].transform.parent, -400f);
         charSelect.unicycleArray = Row<Transform>("unicycles", 3, 0f).Select(t => t.gameObject).ToArray();
+        Make("scoreStuff", typeof(ScoreStuff)); // after the character select, whose Awake loads the unicycle choice that ScoreStuff's Awake reads
         Make("pigInfoPanel", typeof(PigInfoPanelController)).SetActive(false);
         Make("settingsButton", typeof(SettingsButton), typeof(Button));
         Make("settingsPanel", typeof(SettingsPanelController)).SetActive(false);
