@@ -1,5 +1,5 @@
 // The host's part: starts the game at its first scene and plays the engine for it, one command a line
-// from standard input (frames, touches, the back key, UI clicks, contacts, the screen, quit).
+// from standard input (frames, touches, the back key, UI clicks, contacts, pause and resume, the screen, quit).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -48,6 +48,7 @@ public static class Program
             case "key": Input.Set(new Touch[0], new[] { KeyCode.Escape }); FrameLoop.Step(); break;
             case "call": Call(w[1]); break;
             case "hit": Hit(w[1], w.Length > 2 ? w[2] : "Player"); break;
+            case "pause": case "resume": FrameLoop.SendApplicationPause(w[0] == "pause"); break;
             case "screen": Screen(); break;
             default: Console.WriteLine("unknown command: " + w[0]); break;
         }
@@ -83,8 +84,13 @@ public static class Program
     {
         string[] parts = classDotMethod.Split('.');
         Component target = Scenes.Find(parts[0]);
-        if (target == null) { Console.WriteLine("no object carries " + parts[0]); return; }
-        FrameLoop.Call(target, parts[1]);
+        if (Carried(target, parts[0])) FrameLoop.Call(target, parts[1]);
+    }
+
+    static bool Carried(Component target, string className)
+    {
+        if (target == null) Console.WriteLine("no object carries " + className);
+        return target != null;
     }
 
     /// <summary>A contact, as physics would report it, from a collider with the tag, on the scene's active object carrying
@@ -93,7 +99,7 @@ public static class Program
     {
         Component target = Scenes.Find(className);
         if (target == null || !target.gameObject.activeInHierarchy || target.name == className) target = Scenes.Obstacle(className);
-        FrameLoop.SendTrigger(target.gameObject, Scenes.Collider(tag));
+        if (Carried(target, className)) FrameLoop.SendTrigger(target.gameObject, Scenes.Collider(tag));
     }
 
     static void Screen()
@@ -102,6 +108,8 @@ public static class Program
             Console.WriteLine("text " + t.name + ": " + t.text);
         foreach (string panel in Shown("Panel")) Console.WriteLine("panel " + panel);
         Console.WriteLine("buttons: " + string.Join(" ", Shown("Button")));
+        PlayerController rider = FrameLoop.Find<PlayerController>();
+        if (rider != null) Console.WriteLine("rider " + rider.transform.position);
     }
 
     /// <summary>The names of the scene's active objects (not blank placeholders) whose names end with the suffix.</summary>

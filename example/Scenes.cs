@@ -13,6 +13,8 @@ public static class Scenes
     static readonly Assembly game = typeof(Loader).Assembly;
     static readonly Dictionary<string, GameObject> named = new Dictionary<string, GameObject>();
     static bool sessionStarted;
+    // Chosen: the scene gives the coins' and the bomb's Rotator1 its speed, the scripts don't; half a turn a second.
+    const float spin = 180f;
 
     public static void Register()
     {
@@ -53,7 +55,11 @@ public static class Scenes
 
     static void Scene1()
     {
-        Make("player", typeof(PlayerController), typeof(CharacterController)).tag = "Player";
+        GameObject player = Make("player", typeof(PlayerController), typeof(CharacterController));
+        player.tag = "Player";
+        // Chosen: the scene gives a ramp's lift, the scripts don't; against the rider's fall of 30 a second
+        // squared, 12 lifts it about 2.3 high and lands it about 0.8 s later.
+        player.GetComponent<PlayerController>().jumpSpeed = 12f;
         Make("loader", typeof(Loader));
         Loader loader = named["loader"].GetComponent<Loader>();
         loader.airplanePH = Make("AirplanePH");
@@ -62,6 +68,7 @@ public static class Scenes
         loader.bulletsZVelocityArray = new float[24];
         GameObject coin = Prefab("coinPrefab", typeof(Coin1), typeof(Rotator1));
         coin.GetComponent<Coin1>().coinParent = coin.transform;
+        coin.GetComponent<Rotator1>().rotateSpeed = spin;
         Prefab("jumprampPrefab").tag = "JumpTrigger";
         Prefab("car1Prefab", typeof(Car1Collision));
         Prefab("car2Prefab").tag = "WorldObjectMovingLane2";
@@ -80,7 +87,6 @@ public static class Scenes
         Make("rateUsButton", typeof(RateUsButton));
         Make("plusButton", typeof(Button));
         Make("coinStuff", typeof(CoinStuff));
-        Make("scoreStuff", typeof(ScoreStuff));
         Make("coinText", typeof(CoinText), typeof(Text));
         Make("coinText1", typeof(CoinText1), typeof(Text));
         Make("scoreText", typeof(ScoreText), typeof(Text));
@@ -106,6 +112,7 @@ public static class Scenes
         GameObject unicycleInfoPanel = Make("unicycleInfoPanel");
         foreach (string button in new[] { "unicycleInfoPanelCloseButton", "unicycleUnlockedCloseButton", "cashInCoinsForUnicycleButton", "buyUnicycleButton" }) Make(button).transform.SetParent(unicycleInfoPanel.transform, false);
         unicycleInfoPanel.SetActive(false);
+        Make("scoreStuff", typeof(ScoreStuff)); // after the character select, whose Awake loads the unicycle choice that ScoreStuff's Awake reads
         Make("pigInfoPanel", typeof(PigInfoPanelController)).SetActive(false);
         Make("settingsButton", typeof(SettingsButton), typeof(Button));
         Make("settingsPanel", typeof(SettingsPanelController)).SetActive(false);
@@ -188,15 +195,17 @@ public static class Scenes
         return all.FirstOrDefault(c => c.gameObject.activeInHierarchy) ?? all.FirstOrDefault();
     }
 
-    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent, and started (one frame) as the engine starts it before physics.</summary>
+    /// <summary>An obstacle made from a blank prefab with the class, under a blank parent, and started (one frame) as the engine starts it before physics;
+    /// none for a class the game doesn't have.</summary>
     public static Component Obstacle(string className)
     {
         Type type = game.GetType(className);
+        if (type == null) return null;
         GameObject parent = FrameLoop.MakePlaceholder(new GameObject(className + "PH"));
         GameObject g = FrameLoop.MakePlaceholder(new GameObject(className));
         g.transform.SetParent(parent.transform, false);
         Component script = Add(g, type);
-        if (type == typeof(Bomb1)) g.AddComponent<Rotator1>(); // the bomb spins, as a coin does
+        if (type == typeof(Bomb1)) g.AddComponent<Rotator1>().rotateSpeed = spin; // the bomb spins, as a coin does
         FrameLoop.Place(parent);
         FrameLoop.Step();
         return script;
