@@ -15,13 +15,18 @@ public class CameraScriptGOCharacters : MonoBehaviour
     Vector3 playerStartingPosition;
     Vector3 playerLandscapePosition;
 
+    bool playerStartingPositionRecorded;
+
     /// <summary>
-    /// Records the player's portrait position each time this is enabled so landscape offsets start
+    /// Records the player's portrait position the first time this is enabled so landscape offsets start
     /// from it.
     /// </summary>
     void OnEnable ()
     {
-        playerStartingPosition = player.localPosition;
+        if (!playerStartingPositionRecorded) {
+            playerStartingPosition = player.localPosition;
+            playerStartingPositionRecorded = true;
+        }
     }
 
     static float DeviceDiagonalSizeInInches()
