@@ -214,12 +214,21 @@ public class Deer1 : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
             meshColl.enabled = false;
             // Kinematic stops FixedUpdate from restarting the loop until something clears it
             // again.
             rb.isKinematic = true;
             CancelInvoke("UpdateFireLocation");
             CancelInvoke("CheckAndReset");
+            foreach (string turn in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int step = 1; step <= 4; step++)
+                {
+                    CancelInvoke(turn + step);
+                }
+            }
         }//if (transPos.z < Loader.playerZPositionInt - 13 || transPos.y < 0.2f)
     }//CheckAndReset()
 
