@@ -256,6 +256,8 @@ public class Deer1Snow : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
 
             meshColl.enabled = false;
 
@@ -264,6 +266,13 @@ public class Deer1Snow : MonoBehaviour
 
             CancelInvoke("UpdateFireLocation");
             CancelInvoke("CheckAndReset");
+            foreach (string corner in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int step = 1; step <= 4; step++)
+                {
+                    CancelInvoke(corner + step);
+                }
+            }
         }
     }
 
