@@ -506,8 +506,9 @@ public partial class GameOverPanelController : MonoBehaviour {
         else
         {
             // In this branch the volume and soundtrack are left alone, and the navigation turned
-            // off above is not turned back on here.
+            // off above is turned back on here.
             earnByWatchingAnAdOption.SetActive(false);
+            TurnOnNavigation();
             AndroidMessage.Create("Uh oh...", "Something went wrong.\nPlease try again.");
         }
     }
