@@ -10,8 +10,8 @@ public class Lava : MonoBehaviour {
     public AudioClip waterSplashSound;
     public Loader loaderRef;
     /// <summary>
-    /// This field is shared by both repeating splash checks. A later trigger entry overwrites it,
-    /// so a pending check follows the newest object.
+    /// This field is shared by both repeating splash checks. A later trigger entry that starts a check
+    /// overwrites it, so a pending check follows the newest such object.
     /// </summary>
     private GameObject otherObjectRef;
     private Vector3 otherObjectPos;
@@ -21,7 +21,6 @@ public class Lava : MonoBehaviour {
 
     void OnTriggerEnter(Collider otherObject)
     {
-        otherObjectRef = otherObject.gameObject;
         otherObjectPos = otherObject.gameObject.transform.position;
         // if it is the player, you lose
         if (otherObject.CompareTag(Loader.playerTag) && !playerHit)
@@ -54,11 +53,13 @@ public class Lava : MonoBehaviour {
         {
             // The splash waits until the object sinks below y 0.4. The check polls every 0.02 s
             // and cancels itself after firing.
+            otherObjectRef = otherObject.gameObject;
             InvokeRepeating("SplashWhenObjectLowEnough", 0.02f, 0.02f);
 
         }
         else if (otherObject.CompareTag(Loader.meteorTag))
         {
+            otherObjectRef = otherObject.gameObject;
             InvokeRepeating("MeteorSplash", 0.02f, 0.02f);
 
         }
