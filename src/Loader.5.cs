@@ -280,7 +280,7 @@ public partial class Loader : MonoBehaviour
 	public void windowCrashStuff(Vector3 windowTriggerPosition, int rotationDir){
 		if (rotationDir == 1) {
 			windowCrashArray[windowCrashCounter].transform.position = new Vector3 (windowTriggerPosition.x, windowTriggerPosition.y, windowTriggerPosition.z - 0.2f);
-			windowCrashArray[windowCrashCounter].transform.localRotation = new Quaternion (0, 90, 0, 0);
+			windowCrashArray[windowCrashCounter].transform.localRotation = Quaternion.Euler (0, 90, 0);
 		} else {
 			windowCrashArray[windowCrashCounter].transform.position = new Vector3 (windowTriggerPosition.x + 0.2f, windowTriggerPosition.y, windowTriggerPosition.z);
 		}
