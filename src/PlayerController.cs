@@ -448,6 +448,10 @@ public class PlayerController : MonoBehaviour
             controller.enabled = false;
             loaderRef.playerGotStuck();
         }
+        else
+        {
+            playerGotStuckRanDeathScript = false;
+        }
     }
 
     private void DeathStuff()
