@@ -115,8 +115,8 @@ public class PlusPanelController : MonoBehaviour
     public void WatchVideoButtonPress()
     {
         pressedWatchAdButton = true;
-        // Hides every way out of the panel until HandleShowResult restores it, so the panel can't
-        // be closed while a video is showing.
+        // Hides every way out of the panel until HandleShowResult (or the not-ready branch below)
+        // restores it, so the panel can't be closed while a video is showing.
         TurnOffNavigation();
 
         #pragma warning disable 0618
@@ -134,6 +134,7 @@ public class PlusPanelController : MonoBehaviour
         {
             // The ready check can change after Start, so the button is hidden here too.
             watchAdButtonParent.SetActive(false);
+            TurnOnNavigation();
             AndroidMessage.Create("Uh oh...", "Something went wrong.\nPlease try again.");
         }
     }
