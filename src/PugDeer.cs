@@ -266,10 +266,19 @@ public class PugDeer : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
             meshColl.enabled = false;
             rb.isKinematic = true;
             CancelInvoke("UpdateFireLocation");
             CancelInvoke("CheckAndReset");
+            foreach (string turn in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int step = 1; step <= 4; step++)
+                {
+                    CancelInvoke(turn + step);
+                }
+            }
         }
         else if (transPos.y < 0.2f)
         {
@@ -279,10 +288,19 @@ public class PugDeer : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
             meshColl.enabled = false;
             rb.isKinematic = true;
             CancelInvoke("UpdateFireLocation");
             CancelInvoke("CheckAndReset");
+            foreach (string turn in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int step = 1; step <= 4; step++)
+                {
+                    CancelInvoke(turn + step);
+                }
+            }
         }
     }
 
