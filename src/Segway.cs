@@ -208,9 +208,18 @@ public class Segway : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
             meshColl.enabled = false;
             rb.isKinematic = true;
             CancelInvoke("UpdateFireLocation");
+            foreach (string turn in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int i = 1; i <= 4; i++)
+                {
+                    CancelInvoke(turn + i);
+                }
+            }
 
             CancelInvoke("CheckAndReset");
         }
