@@ -174,8 +174,26 @@ public class Surfer1 : MonoBehaviour {
 			movingBool = false;
 			movingLeftBool = false;
 			movingRightBool = false;
+			movingUpBool = false;
+			movingDownBool = false;
 			meshColl.enabled = false;
 			rb.isKinematic = true;
+			CancelInvoke ("StopMovingLeftAndTurnUp1");
+			CancelInvoke ("StopMovingLeftAndTurnUp2");
+			CancelInvoke ("StopMovingLeftAndTurnUp3");
+			CancelInvoke ("StopMovingLeftAndTurnUp4");
+			CancelInvoke ("StopMovingUpAndTurnRight1");
+			CancelInvoke ("StopMovingUpAndTurnRight2");
+			CancelInvoke ("StopMovingUpAndTurnRight3");
+			CancelInvoke ("StopMovingUpAndTurnRight4");
+			CancelInvoke ("StopMovingRightAndTurnDown1");
+			CancelInvoke ("StopMovingRightAndTurnDown2");
+			CancelInvoke ("StopMovingRightAndTurnDown3");
+			CancelInvoke ("StopMovingRightAndTurnDown4");
+			CancelInvoke ("StopMovingDownAndTurnLeft1");
+			CancelInvoke ("StopMovingDownAndTurnLeft2");
+			CancelInvoke ("StopMovingDownAndTurnLeft3");
+			CancelInvoke ("StopMovingDownAndTurnLeft4");
 			CancelInvoke ("UpdateFireLocation");
 			CancelInvoke ("CheckAndReset");
 		}
