@@ -20,9 +20,8 @@ public class Water : MonoBehaviour       //scriptToAttachToWaterDeathCube
 
     private void OnTriggerEnter(Collider otherObject)
     {
-        // Kept in a field so the repeating splash checks can read the last object that entered. A
-        // second entry before they finish replaces it.
-        otherObjectRef = otherObject.gameObject;             //for timters
+        // otherObjectRef is kept in a field for the repeating splash checks and is set only for the
+        // objects that are polled.
         otherObjectPos = otherObject.gameObject.transform.position;         //used locale in this method
         // playerHit is never cleared in this class, so the player death path runs at most once per
         // instance.
@@ -62,11 +61,13 @@ public class Water : MonoBehaviour       //scriptToAttachToWaterDeathCube
         {
             // Polled every 0.02 s until the object sinks below y 0.4, so the splash shows at the
             // surface and not where the trigger was first touched.
+            otherObjectRef = otherObject.gameObject;             //for timters
             InvokeRepeating("SplashWhenObjectLowEnough", 0.02f, 0.02f);
         }
 
         else if (otherObject.CompareTag(Loader.meteorTag))
         {
+            otherObjectRef = otherObject.gameObject;             //for timters
             InvokeRepeating("MeteorSplash", 0.02f, 0.02f);
         }
     }
