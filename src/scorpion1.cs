@@ -198,10 +198,20 @@ public class Scorpion1 : MonoBehaviour
 			movingBool = false;
 			movingLeftBool = false;
 			movingRightBool = false;
+			movingUpBool = false;
+			movingDownBool = false;
 			meshColl.enabled = false;
 			rb.isKinematic = true;
 			CancelInvoke ("UpdateFireLocation");
 			CancelInvoke ("CheckAndReset");
+			foreach (string turnStep in new string[] {
+				"StopMovingLeftAndTurnUp1", "StopMovingLeftAndTurnUp2", "StopMovingLeftAndTurnUp3", "StopMovingLeftAndTurnUp4",
+				"StopMovingUpAndTurnRight1", "StopMovingUpAndTurnRight2", "StopMovingUpAndTurnRight3", "StopMovingUpAndTurnRight4",
+				"StopMovingRightAndTurnDown1", "StopMovingRightAndTurnDown2", "StopMovingRightAndTurnDown3", "StopMovingRightAndTurnDown4",
+				"StopMovingDownAndTurnLeft1", "StopMovingDownAndTurnLeft2", "StopMovingDownAndTurnLeft3", "StopMovingDownAndTurnLeft4" })
+			{
+				CancelInvoke (turnStep);
+			}
 		}
 	}
 
