@@ -231,6 +231,8 @@ public class Motorcycle : MonoBehaviour
             movingBool = false;
             movingLeftBool = false;
             movingRightBool = false;
+            movingUpBool = false;
+            movingDownBool = false;
 
             meshColl.enabled = false;
 
@@ -238,6 +240,13 @@ public class Motorcycle : MonoBehaviour
             CancelInvoke("UpdateFireLocation");
 
             CancelInvoke("CheckAndReset");
+            foreach (string turn in new[] { "StopMovingLeftAndTurnUp", "StopMovingUpAndTurnRight", "StopMovingRightAndTurnDown", "StopMovingDownAndTurnLeft" })
+            {
+                for (int step = 1; step <= 4; step++)
+                {
+                    CancelInvoke(turn + step);
+                }
+            }
         }
     }
 
