@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using UnityEngine.UI;
 using Xunit;
 
@@ -78,6 +79,10 @@ public class GameOverTests
         Assert.Equal(coins + 100, CoinStuff.coinCount);
         Assert.Equal("you earned 100 coins!", panel.watchedAdRewardText.text);
         Assert.Equal(1, Play.Get(play.Find<Loader>(), "secretWatchedAdCounter"));
+        Advertisement.Ready = false;
+        play.Do("call GameOverPanelController.WatchVideoButtonPress", "frames 5");
+        Advertisement.Ready = true;
+        Assert.True(panel.restartButton.activeSelf);
         Play.InScene1(play.Folder);
         Assert.Equal(coins + 100, CoinStuff.coinCount);
     }

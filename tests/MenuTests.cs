@@ -48,6 +48,10 @@ public class MenuTests
         Advertisement.Result = ShowResult.Finished;
         Assert.Equal(110, CoinStuff.coinCount);
         Assert.True(play.Printed("Dialog: Uh oh..."));
+        Advertisement.Ready = false;
+        play.Do("call PlusPanelController.WatchVideoButtonPress", "frames 5");
+        Advertisement.Ready = true;
+        Assert.True(plus.closePlusPanelButton.activeSelf);
 
         play.Do("call PlusPanelController.ShopButtonPress", "call PlusPanelController.closePlusPanelButtonPress");
         Assert.True(play.Printed("OpenURL: http://shop.example/"));
