@@ -59,7 +59,7 @@ public class AirplaneSnowCollision : MonoBehaviour
 			Instantiate (explosion, transPos, transform.rotation);
 			// Unlike the vehicle, no null check guards fireGO; the hit flags are the only guard
 			// against a second fire.
-			fireGO = Instantiate (fire, transPos, Quaternion.Euler (270, 0, 0)) as GameObject;
+			fireGO = Instantiate (fire, transPos, Quaternion.Euler (270, 0, 0));
 			InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 			InvokeRepeating("CheckAndReset", 1, 0.1f);
 			AudioSource.PlayClipAtPoint (explosionSound, transPos);
@@ -77,7 +77,7 @@ public class AirplaneSnowCollision : MonoBehaviour
 				int randZ = Random.Range (-500, 500);
 				rb.AddTorque(new Vector3(randX,randY,randZ));
 				Instantiate (explosion, transPos, transform.rotation);
-				fireGO = Instantiate (fire, transPos, Quaternion.Euler (270, 0, 0)) as GameObject;
+				fireGO = Instantiate (fire, transPos, Quaternion.Euler (270, 0, 0));
 				loaderRef.setMovingObjectToNotMoving(transform.parent.name);
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				InvokeRepeating("CheckAndReset", 1, 0.1f);

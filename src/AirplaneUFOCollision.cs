@@ -114,7 +114,7 @@ public class AirplaneUFOCollision : MonoBehaviour              //script to attac
     /// </summary>
     private void Explosion(Transform otherObjectTransform)
     {
-        explosionOfCar = (GameObject)Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.1f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0));
+        explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.1f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         // After 0.5 s the collider is turned off, so the cube pushes only at the moment of impact.
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);

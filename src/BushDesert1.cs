@@ -46,7 +46,7 @@ public class BushDesert1 : MonoBehaviour
             PlayerController.playerDead = true;                  //making player not able to do stuff
             transPos = transform.position;
             Instantiate(explosion, new Vector3(transPos.x, transPos.y + 0.5f, transPos.z), transform.rotation);
-            fireGO = (GameObject)Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));            //fire
+            fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));            //fire
             // The fire keeps following the bush every 0.02 s. This call is never cancelled here.
             InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
             AudioSource.PlayClipAtPoint(explosionSound, transPos);

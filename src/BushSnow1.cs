@@ -41,7 +41,7 @@ public class BushSnow1 : MonoBehaviour {
 			PlayerController.playerDead = true;
 			transPos = transform.position;
 			Instantiate (explosion, new Vector3 (transPos.x, transPos.y+0.5f, transPos.z), transform.rotation);
-			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0)) as GameObject;
+			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0));
 			InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 			AudioSource.PlayClipAtPoint (explosionSound, transPos);
 

@@ -59,7 +59,7 @@ public class Car10CabrioHollywood : MonoBehaviour {
 			// fireGO is null after a reset, so fire and the two timers start once per life of the
 			// wreck and are not stacked by a second hit.
 			if(fireGO == null) {
-				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				// Checks once per second here, while the obstacle branch checks every 0.1 s.
 				InvokeRepeating("CheckAndReset", 1f, 1f);
@@ -88,7 +88,7 @@ public class Car10CabrioHollywood : MonoBehaviour {
                 transPos = transform.position;
 				Instantiate(explosion, new Vector3(transPos.x, transPos.y + .5f, transPos.z), transform.rotation);
                 if(fireGO == null) {
-                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
                     InvokeRepeating("UpdateFireLocation", 0, 0.02f);
                     InvokeRepeating("CheckAndReset", 1f, 0.1f);
                 }
@@ -111,7 +111,7 @@ public class Car10CabrioHollywood : MonoBehaviour {
         // Spawned 0.336 below and 0.15 behind the car; hidden, so only its push on the wreck
         // shows.
         explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - .336f, transPos.z - .15f), 
-			Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+			Quaternion.Euler(0f, 0f, 0f));
 		explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
 		// After 0.5 s the cube stops colliding, so it only shoves the wreck at the start.
 		Invoke("RemoveBoxColliderFromExplosion", .5f);

@@ -173,7 +173,7 @@ public class Car3Collision : MonoBehaviour
 
         // Mass 5 fixes how far the force below throws it: a 4000 N upward force gives 800 m/s² of
         // acceleration in that frame.
-        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>() as Rigidbody;
+        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>();
         explosionOfCarRB.mass = 5;
 
         rand0_x = Random.Range(-350, 350);

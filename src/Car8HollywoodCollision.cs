@@ -56,7 +56,7 @@ public class Car8HollywoodCollision : MonoBehaviour {
 			// Guards against a second fire and duplicate timers; Destroy in CheckAndReset makes it
 			// null again for the next use.
 			if(fireGO == null) {
-				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				InvokeRepeating("CheckAndReset", 1f, 1f);
 			}
@@ -83,7 +83,7 @@ public class Car8HollywoodCollision : MonoBehaviour {
                 transPos = transform.position;
 				Instantiate(explosion, new Vector3(transPos.x, transPos.y + .5f, transPos.z), transform.rotation);
                 if(fireGO == null) {
-                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
                     InvokeRepeating("UpdateFireLocation", 0, 0.02f);
                     // Faster reset check after an obstacle hit than after a player hit.
                     InvokeRepeating("CheckAndReset", 1f, 0.1f);
@@ -105,7 +105,7 @@ public class Car8HollywoodCollision : MonoBehaviour {
 	void CarExplosion(Transform otherObjectTransform){
         // Hidden cube placed just under and behind the car; its rigidbody gets the launch force.
         explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - .336f, transPos.z - .15f), 
-			Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+			Quaternion.Euler(0f, 0f, 0f));
 		explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
 		// Collider lasts 0.5 s, only long enough to push the wreck.
 		Invoke("RemoveBoxColliderFromExplosion", .5f);

@@ -55,7 +55,7 @@ public class Car9HummerHollywood : MonoBehaviour {
 			Instantiate(explosion, new Vector3(transPos.x, transPos.y + .5f, transPos.z), transform.rotation);
 			// Fire and timers are made only when none exist, so repeated hits add no copies.
 			if(fireGO == null) {
-				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				// This car checks for reset every 0.1 s after a player hit.
 				InvokeRepeating("CheckAndReset", 1f, 0.1f);
@@ -81,7 +81,7 @@ public class Car9HummerHollywood : MonoBehaviour {
                 transPos = transform.position;
 				Instantiate(explosion, new Vector3(transPos.x, transPos.y + .5f, transPos.z), transform.rotation);
                 if(fireGO == null) {
-                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0)) as GameObject;
+                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + .05f, transPos.z), Quaternion.Euler(270f, 0, 0));
                     InvokeRepeating("UpdateFireLocation", 0, 0.02f);
                     // After an obstacle hit this car checks every 0.2 s.
                     InvokeRepeating("CheckAndReset", 1f, 0.2f);
@@ -103,7 +103,7 @@ public class Car9HummerHollywood : MonoBehaviour {
 
 	void CarExplosion(Transform otherObjectTransform){
         explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - .336f, transPos.z - .15f), 
-			Quaternion.Euler(0f, 0f, 0f)) as GameObject;
+			Quaternion.Euler(0f, 0f, 0f));
 		explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
 		// Cube stops colliding after 0.5 s so it only launches the wreck.
 		Invoke("RemoveBoxColliderFromExplosion", .5f);

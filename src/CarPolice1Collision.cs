@@ -183,7 +183,7 @@ public class CarPolice1Collision : MonoBehaviour
         explosionOfCarRenderer.enabled = false;
 
         // Mass 5 means a 6000 N upward force gives 1200 m/s² of acceleration.
-        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>() as Rigidbody;
+        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>();
         explosionOfCarRB.mass = 5;
 
         rand0_x = Random.Range(-350, 350);

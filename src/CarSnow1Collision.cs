@@ -72,7 +72,7 @@ public class CarSnow1Collision : MonoBehaviour {
             // starting if both hit kinds happen before a reset.
             if (!fireGO)
             {
-                fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0)) as GameObject;
+                fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
                 InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
                 // After a player hit, the reset check starts after 1 s and repeats every 1 s.
                 InvokeRepeating("CheckAndReset", 1.0f, 1.00f);
@@ -115,7 +115,7 @@ public class CarSnow1Collision : MonoBehaviour {
 
                 if (!fireGO)
                 {
-                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0)) as GameObject;
+                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
                     InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
                     // After an obstacle hit, the reset check repeats every 0.1 s.
                     InvokeRepeating("CheckAndReset", 1.0f, 0.1f);
@@ -146,7 +146,7 @@ public class CarSnow1Collision : MonoBehaviour {
     {
         explosionOfCar = Instantiate(cubeForCarExplosion,
             new Vector3(transPos.x, transPos.y - 0.336f, transPos.z - 0.15f),
-            Quaternion.Euler(0, 0, 0)) as GameObject;
+            Quaternion.Euler(0, 0, 0));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         // The cube's box collider is switched off after 0.5 s.
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);

@@ -367,7 +367,7 @@ public class Deer1 : MonoBehaviour
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);
         explosionOfObjectRenderer = explosionOfObject.GetComponent<Renderer>();
         explosionOfObjectRenderer.enabled = false;
-        explosionOfObjectRB = explosionOfObject.AddComponent<Rigidbody>() as Rigidbody;
+        explosionOfObjectRB = explosionOfObject.AddComponent<Rigidbody>();
         explosionOfObjectRB.mass = 5;
         // Halves every range below; for example the base upward force is 1900 to 2400.
         float i = 0.5f;

@@ -44,9 +44,9 @@ public class FireHydrantTrex : MonoBehaviour
             Instantiate(explosion, new Vector3(this.transform.position.x, this.transform.position.y + 0.25f, this.transform.position.z), this.transform.rotation);
             // Three sprays are placed 0.275 units out from the centre and 0.35 up, each pointing
             // away from the hydrant on its own side.
-            waterStreamPSObject1 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z - 0.275f), Quaternion.Euler(180f, 0f, 0f));
-            waterStreamPSObject2 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z + 0.275f), Quaternion.Euler(0f, 0f, 0f));
-            waterStreamPSObject3 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x + 0.275f, this.transform.position.y + 0.35f, this.transform.position.z), Quaternion.Euler(0f, 90f, 0f));
+            waterStreamPSObject1 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z - 0.275f), Quaternion.Euler(180f, 0f, 0f));
+            waterStreamPSObject2 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z + 0.275f), Quaternion.Euler(0f, 0f, 0f));
+            waterStreamPSObject3 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x + 0.275f, this.transform.position.y + 0.35f, this.transform.position.z), Quaternion.Euler(0f, 90f, 0f));
             AudioSource.PlayClipAtPoint(explosionSound, otherObject.transform.position);
             loaderRef.playerDiedInstantiatePinsAndUni();
             playerHit = true;
@@ -63,9 +63,9 @@ public class FireHydrantTrex : MonoBehaviour
             {
                 Instantiate(explosion, new Vector3(this.transform.position.x, this.transform.position.y + 0.25f, this.transform.position.z), this.transform.rotation);
                 AudioSource.PlayClipAtPoint(explosionSound, otherObject.transform.position);
-                waterStreamPSObject1 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z - 0.275f), Quaternion.Euler(180f, 0f, 0f));
-                waterStreamPSObject2 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z + 0.275f), Quaternion.Euler(0f, 0f, 0f));
-                waterStreamPSObject3 = (ParticleSystem)Instantiate(waterStreamPS, new Vector3(this.transform.position.x + 0.275f, this.transform.position.y + 0.35f, this.transform.position.z), Quaternion.Euler(0f, 90f, 0f));
+                waterStreamPSObject1 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z - 0.275f), Quaternion.Euler(180f, 0f, 0f));
+                waterStreamPSObject2 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x, this.transform.position.y + 0.35f, this.transform.position.z + 0.275f), Quaternion.Euler(0f, 0f, 0f));
+                waterStreamPSObject3 = Instantiate(waterStreamPS, new Vector3(this.transform.position.x + 0.275f, this.transform.position.y + 0.35f, this.transform.position.z), Quaternion.Euler(0f, 90f, 0f));
                 // Polls once a second. The sprays from a player hit get no poll, so they are never
                 // stopped by this script.
                 InvokeRepeating("WaterStreamPositionCheck", 1.0f, 1.0f);

@@ -2733,9 +2733,9 @@ public partial class GameOverPanelController : MonoBehaviour
 
 		// Instantiate copies the prefab chosen above. Three separate copies are needed because one
 		// GameObject can only have one parent.
-		pin1 = (GameObject)Instantiate (pinSelection);
-		pin2 = (GameObject)Instantiate (pinSelection);
-		pin3 = (GameObject)Instantiate (pinSelection);
+		pin1 = Instantiate (pinSelection);
+		pin2 = Instantiate (pinSelection);
+		pin3 = Instantiate (pinSelection);
 		// Passing false keeps each copy's local position, rotation and scale as stored in the
 		// prefab. The placeholder therefore decides where the copy appears, instead of the copy
 		// keeping its world-space pose.
@@ -2745,14 +2745,14 @@ public partial class GameOverPanelController : MonoBehaviour
 
 		// The eight unicycles are instantiated and parented the same way, each into its own
 		// placeholder, numbered 1 to 8.
-		unicycle1 = (GameObject)Instantiate (uniSelection1);
-		unicycle2 = (GameObject)Instantiate (uniSelection2);
-		unicycle3 = (GameObject)Instantiate (uniSelection3);
-		unicycle4 = (GameObject)Instantiate (uniSelection4);
-		unicycle5 = (GameObject)Instantiate (uniSelection5);
-		unicycle6 = (GameObject)Instantiate (uniSelection6);
-		unicycle7 = (GameObject)Instantiate (uniSelection7);
-		unicycle8 = (GameObject)Instantiate (uniSelection8);
+		unicycle1 = Instantiate (uniSelection1);
+		unicycle2 = Instantiate (uniSelection2);
+		unicycle3 = Instantiate (uniSelection3);
+		unicycle4 = Instantiate (uniSelection4);
+		unicycle5 = Instantiate (uniSelection5);
+		unicycle6 = Instantiate (uniSelection6);
+		unicycle7 = Instantiate (uniSelection7);
+		unicycle8 = Instantiate (uniSelection8);
 		// Unicycle n goes into placeholder n. The pairing is by number, so the unicycle
 		// placeholders and the character placeholders must stay numbered to match.
 		unicycle1.transform.SetParent (uni1Placeholder.transform, false);
@@ -2766,14 +2766,14 @@ public partial class GameOverPanelController : MonoBehaviour
 
 		// The eight character models follow the same order and parenting as the unicycles, with
 		// char n placed in charPlaceholder n.
-		char1 = (GameObject)Instantiate (charSelection1);
-		char2 = (GameObject)Instantiate (charSelection2);
-		char3 = (GameObject)Instantiate (charSelection3);
-		char4 = (GameObject)Instantiate (charSelection4);
-		char5 = (GameObject)Instantiate (charSelection5);
-		char6 = (GameObject)Instantiate (charSelection6);
-		char7 = (GameObject)Instantiate (charSelection7);
-		char8 = (GameObject)Instantiate (charSelection8);
+		char1 = Instantiate (charSelection1);
+		char2 = Instantiate (charSelection2);
+		char3 = Instantiate (charSelection3);
+		char4 = Instantiate (charSelection4);
+		char5 = Instantiate (charSelection5);
+		char6 = Instantiate (charSelection6);
+		char7 = Instantiate (charSelection7);
+		char8 = Instantiate (charSelection8);
 		char1.transform.SetParent (charPlaceholder1.transform, false);
 		char2.transform.SetParent (charPlaceholder2.transform, false);
 		char3.transform.SetParent (charPlaceholder3.transform, false);

@@ -143,7 +143,7 @@ public class GolfCart1Collision : MonoBehaviour
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);
         explosionOfCarRenderer = explosionOfCar.GetComponent<Renderer>();
         explosionOfCarRenderer.enabled = false;
-        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>() as Rigidbody;
+        explosionOfCarRB = explosionOfCar.AddComponent<Rigidbody>();
         explosionOfCarRB.mass = 5;
         // Random.Range with ints excludes the upper bound, so for example y is 4000 to 4499.
         rand0_x = Random.Range(-350, 350);

@@ -86,7 +86,7 @@ public class GolfCart2Collision : MonoBehaviour
 			// The fire is only spawned and its repeating calls only scheduled while no fire
 			// exists, so a second hit before reset does not stack duplicate InvokeRepeating loops.
 			if (!fireGO){
-				fireGO = (GameObject) Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				// The first check is delayed one second so the cart has time to be thrown before
 				// the position test can park it.
@@ -126,7 +126,7 @@ public class GolfCart2Collision : MonoBehaviour
 			Instantiate(explosion, new Vector3(transPos.x, transPos.y+0.5f, transPos.z), transform.rotation);
 
 			if (!fireGO){
-				fireGO = (GameObject) Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+				fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				InvokeRepeating("CheckAndReset", 1f, 0.2f);
 			}
@@ -164,7 +164,7 @@ public class GolfCart2Collision : MonoBehaviour
 	/// player's movement flags. Its box collider is switched off after 0.5 s.
 	/// </summary>
 	void CarExplosion (Transform otherObjectTransform){
-		explosionOfCar = (GameObject) Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y-0.336f, transPos.z-0.15f), Quaternion.Euler(0, 0, 0));
+		explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y-0.336f, transPos.z-0.15f), Quaternion.Euler(0, 0, 0));
 		explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
 		Invoke("RemoveBoxColliderFromExplosion", 0.5f);
 		

@@ -72,7 +72,7 @@ public class GolfCart2TrexCollision : MonoBehaviour
             // invokes exist at a time even if both branches run.
             if (fireGO == false)
             {
-                fireGO = (GameObject)Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
+                fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
                 // The fire is moved to the cart every 0.02 s, and the reset is polled every 0.1 s
                 // starting after 1 s.
                 InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
@@ -111,7 +111,7 @@ public class GolfCart2TrexCollision : MonoBehaviour
                 Instantiate(explosion, new Vector3(transPos.x, transPos.y + 0.5f, transPos.z), transform.rotation);
                 if (fireGO == false)
                 {
-                    fireGO = (GameObject)Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
+                    fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
                     InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
                     InvokeRepeating("CheckAndReset", 1.0f, 0.2f);
                 }
@@ -155,7 +155,7 @@ public class GolfCart2TrexCollision : MonoBehaviour
     /// </summary>
     void CarExplosion(Transform otherObjectTransform)
     {
-        explosionOfCar = (GameObject)Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0f, 0f, 0f));
+        explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0f, 0f, 0f));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         // The box collider is turned off after 0.5 s, so the debris only pushes things briefly.
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);

@@ -105,7 +105,7 @@ public class GolfCartLastJeep1LtBluDesertCollision : MonoBehaviour {
 			{
 				// Only one fire per crash. The fireGO check also stops a second set of repeating
 				// invokes from starting.
-				fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0)) as GameObject;
+				fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
 
 				//update fire so it is not removed
 				InvokeRepeating ("UpdateFireLocation", 0f, 0.02f);
@@ -162,7 +162,7 @@ public class GolfCartLastJeep1LtBluDesertCollision : MonoBehaviour {
 
 				if (!fireGO)
 				{
-					fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0)) as GameObject;
+					fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
 
 					//update fire so it is not removed
 					InvokeRepeating ("UpdateFireLocation", 0f, 0.02f);
@@ -220,7 +220,7 @@ public class GolfCartLastJeep1LtBluDesertCollision : MonoBehaviour {
 	private void CarExplosion(Transform otherObjectTransform)
 	{
 		//instantiate explosion piece without rotation
-		explosionOfCar = Instantiate (cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0)) as GameObject;
+		explosionOfCar = Instantiate (cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0));
 
 		//turn off BoxCollider after 0.5f seconds so car will not hit a second time
 		explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();

@@ -70,7 +70,7 @@ public class GolfCartLastJeep1LtGrnDesertCollision : MonoBehaviour
             // after a reset.
             if(!fireGO)
             {
-                fireGO = (GameObject)Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+                fireGO = Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
                 InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
                 // CheckAndReset starts after 1 second so the wreck is not reset before the
                 // explosion has played.
@@ -114,7 +114,7 @@ public class GolfCartLastJeep1LtGrnDesertCollision : MonoBehaviour
 
                 if(!fireGO)
                 {
-                    fireGO = (GameObject)Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+                    fireGO = Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
                     InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
                     InvokeRepeating("CheckAndReset", 1f, 0.2f);
                 }
@@ -157,7 +157,7 @@ public class GolfCartLastJeep1LtGrnDesertCollision : MonoBehaviour
     /// </summary>
     void CarExplosion(Transform otherObjectTransform)
     {
-        explosionOfCar = (GameObject)Instantiate(cubeForCarExplosion, new Vector3 (transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0));
+        explosionOfCar = Instantiate(cubeForCarExplosion, new Vector3 (transPos.x, transPos.y - 0.336f, transPos.z - 0.15f), Quaternion.Euler(0, 0, 0));
         explosionOfCarBoxCollider = explosionOfCar.GetComponent<BoxCollider>();
         // The cube's box collider is disabled after 0.5 seconds so it stops touching things once
         // it has been launched.

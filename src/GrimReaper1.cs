@@ -71,7 +71,7 @@ public class GrimReaper1 : MonoBehaviour
 			
 			Instantiate(explosion, new Vector3(transPos.x, transPos.y+0.5f, transPos.z), transform.rotation);
 			
-			fireGO = (GameObject) Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+			fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y+0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
 			InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 			
 			AudioSource.PlayClipAtPoint(explosionSound, transPos);

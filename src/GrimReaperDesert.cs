@@ -61,7 +61,7 @@ public class GrimReaperDesert : MonoBehaviour
             transPos = transform.position;
             Instantiate(explosion, new Vector3 (transPos.x, transPos.y + 0.5f, transPos.z), transform.rotation);
 
-            fireGO = (GameObject)Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
+            fireGO = Instantiate(fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270, 0, 0));
             InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
 
             AudioSource.PlayClipAtPoint(explosionSound, transPos);

@@ -79,7 +79,7 @@ public class GrimReaperTrex : MonoBehaviour {
 			transPos = transform.position;
 			Instantiate (explosion, new Vector3 (transPos.x, transPos.y+ 0.5f, transPos.z), transform.rotation);
 
-			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270,0,0)) as GameObject;
+			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270,0,0));
 
 			// Keeps the fire on the body every 0.02 s; this is never cancelled while the object
 			// exists.

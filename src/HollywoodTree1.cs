@@ -62,7 +62,7 @@ public class HollywoodTree1 : MonoBehaviour
 				
 			// The fire is spawned 0.5 above the pivot, but UpdateFireLocation moves it to 0.05
 			// above from its first call.
-			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.5f), transPos.z), Quaternion.Euler(270,0,0)) as GameObject;
+			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.5f), transPos.z), Quaternion.Euler(270,0,0));
 			// The fire follows the falling tree every 0.02 s; this repeat is never cancelled here.
 			InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
 			

@@ -55,7 +55,7 @@ public class HollywoodTree2 : MonoBehaviour
 			transPos = transform.position;
 			Instantiate(explosion, new Vector3(transPos.x, (transPos.y + 0.5f), transPos.z), transform.rotation); 
 				
-			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.5f), transPos.z), Quaternion.Euler(270,0,0)) as GameObject;
+			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.5f), transPos.z), Quaternion.Euler(270,0,0));
 			// Keeps the fire on the moving tree every 0.02 s until this object is destroyed.
 			InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
 			

@@ -91,7 +91,7 @@ public class KidWithHoverboardHollywood : MonoBehaviour {
 			
 			// Fire starts 0.05 above the pivot, unlike the trees' 0.5, so UpdateFireLocation does
 			// not visibly move it.
-			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.05f), transPos.z), Quaternion.Euler(270,0,0)) as GameObject;
+			fireGO = Instantiate(fire, new Vector3(transPos.x, (transPos.y + 0.05f), transPos.z), Quaternion.Euler(270,0,0));
 			InvokeRepeating("UpdateFireLocation", 0.0f, 0.02f);
 			
 			AudioSource.PlayClipAtPoint(explosionSound, transPos);

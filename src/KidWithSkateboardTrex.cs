@@ -75,7 +75,7 @@ public class KidWithSkateboardTrex : MonoBehaviour {
 			transPos = transform.position;
 			Instantiate (explosion, new Vector3 (transPos.x, transPos.y + 0.5f, transPos.z), transform.rotation);
 
-			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270,0,0)) as GameObject;
+			fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270,0,0));
 
 			// Fire follows the body every 0.02 s for the life of this object.
 			InvokeRepeating ("UpdateFireLocation", 0.0f, 0.02f);

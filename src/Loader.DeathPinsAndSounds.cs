@@ -17,7 +17,7 @@ public partial class Loader : MonoBehaviour
 
         // This extra pin copy is never shown. It only exists to shove the real pins and the
         // unicycle when it collides with them.
-        explosionInvisibleForce = (GameObject)Instantiate (pinSelection, new Vector3 (pin1Placeholder.transform.position.x, pin1Placeholder.transform.position.y, pin1Placeholder.transform.position.z), Quaternion.Euler (20f, 0, 10f)); // invisible object for the physics push force
+        explosionInvisibleForce = Instantiate (pinSelection, new Vector3 (pin1Placeholder.transform.position.x, pin1Placeholder.transform.position.y, pin1Placeholder.transform.position.z), Quaternion.Euler (20f, 0, 10f)); // invisible object for the physics push force
         Renderer explosionInvisibleForceRenderer = explosionInvisibleForce.GetComponent<Renderer> ();
         explosionInvisibleForceRenderer.enabled = false;
         // Rigidbody and convex MeshCollider are added here at runtime, so the pin prefab itself
@@ -186,9 +186,9 @@ public partial class Loader : MonoBehaviour
         Invoke("TurnOffInvisibleForce", 0.4f);
         // Pin 1 spawns 0.5 higher than its placeholder, so it does not start inside the unseen
         // body spawned at that same point.
-        pin1DeathScene = (GameObject)Instantiate (pinSelection, new Vector3 (pin1Placeholder.transform.position.x, pin1Placeholder.transform.position.y + 0.5f,pin1Placeholder.transform.position.z), Quaternion.Euler (20f, 0, 10f));
-        pin2DeathScene = (GameObject)Instantiate (pinSelection, new Vector3 (pin2Placeholder.transform.position.x, pin2Placeholder.transform.position.y, pin2Placeholder.transform.position.z), Quaternion.Euler (10f, 0, 20f));
-        pin3DeathScene = (GameObject)Instantiate (pinSelection, new Vector3 (pin3Placeholder.transform.position.x, pin3Placeholder.transform.position.y, pin3Placeholder.transform.position.z), Quaternion.Euler (30, 0, -15f));
+        pin1DeathScene = Instantiate (pinSelection, new Vector3 (pin1Placeholder.transform.position.x, pin1Placeholder.transform.position.y + 0.5f,pin1Placeholder.transform.position.z), Quaternion.Euler (20f, 0, 10f));
+        pin2DeathScene = Instantiate (pinSelection, new Vector3 (pin2Placeholder.transform.position.x, pin2Placeholder.transform.position.y, pin2Placeholder.transform.position.z), Quaternion.Euler (10f, 0, 20f));
+        pin3DeathScene = Instantiate (pinSelection, new Vector3 (pin3Placeholder.transform.position.x, pin3Placeholder.transform.position.y, pin3Placeholder.transform.position.z), Quaternion.Euler (30, 0, -15f));
         Rigidbody pin1DeathSceneRB = pin1DeathScene.AddComponent<Rigidbody> ();
         Rigidbody pin2DeathSceneRB = pin2DeathScene.AddComponent<Rigidbody> ();
         Rigidbody pin3DeathSceneRB = pin3DeathScene.AddComponent<Rigidbody> ();
@@ -207,7 +207,7 @@ public partial class Loader : MonoBehaviour
         // Copies the player's rotation so the loose unicycle starts facing the way the rider was.
         Quaternion uniSelection1Rotation = new Quaternion (player.rotation.x, player.rotation.y, player.rotation.z, player.rotation.w);
         // Spawned 0.25 behind the unicycle placeholder on Z.
-        GameObject uni1DeathScenario = (GameObject)Instantiate (uniSelection1, new Vector3 (uni.position.x, uni.position.y, uni.position.z - 0.25f), uniSelection1Rotation);
+        GameObject uni1DeathScenario = Instantiate (uniSelection1, new Vector3 (uni.position.x, uni.position.y, uni.position.z - 0.25f), uniSelection1Rotation);
         uni1DeathScenario.tag = "BulletAfterDied";
         Rigidbody uniPHRB = uni1DeathScenario.AddComponent<Rigidbody>();
         uniPHRB.mass = 0.3f;

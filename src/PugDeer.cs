@@ -109,7 +109,7 @@ public class PugDeer : MonoBehaviour
 
             //blow it up!
             Instantiate(explosion, new Vector3(transPos.x, transPos.y + 0.5f, transPos.z), this.transform.rotation);
-            fireGO = (GameObject)Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
+            fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
             InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
 
             //play the explosion sound
@@ -436,14 +436,14 @@ public class PugDeer : MonoBehaviour
     private void Explosion(Transform otherObjectTransform)
     {
         //create a cube explosion that is kinematic and does not have a collider then apply force from the car
-        explosionOfObject = (GameObject)Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.1f, transPos.z - 0.15f), Quaternion.Euler(0f, 0f, 0f));
+        explosionOfObject = Instantiate(cubeForCarExplosion, new Vector3(transPos.x, transPos.y - 0.1f, transPos.z - 0.15f), Quaternion.Euler(0f, 0f, 0f));
         explosionOfObjectBoxCollider = explosionOfObject.GetComponent<BoxCollider>();
         // The box collider is used only for the first 0.5 s so the cube can push against the
         // ground and the debris before it stops colliding.
         Invoke("RemoveBoxColliderFromExplosion", 0.5f);
         explosionOfObjectRenderer = explosionOfObject.GetComponent<Renderer>();
         explosionOfObjectRenderer.enabled = false;
-        explosionOfObjectRB = explosionOfObject.AddComponent<Rigidbody>() as Rigidbody;
+        explosionOfObjectRB = explosionOfObject.AddComponent<Rigidbody>();
         explosionOfObjectRB.mass = 5f;
 
         // Halves every force range; e.g. the base upward force is 1900–2400 and the forward force

@@ -85,7 +85,7 @@ public class PugPorch : MonoBehaviour
 
             //blow it up!
             Instantiate(explosion, new Vector3(transPos.x, transPos.y + 0.5f, transPos.z), this.transform.rotation);
-            fireGO = (GameObject)Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
+            fireGO = Instantiate(fire, new Vector3(transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler(270f, 0f, 0f));
             InvokeRepeating("UpdateFireLocation", 0f, 0.02f);
 
             //play the explosion sound

@@ -22,15 +22,15 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
         // come from the plain pin prefab.
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(sasqCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(sasqCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(sasqCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(sasqCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(sasqCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(sasqCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(sasqPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(sasqPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(sasqPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(sasqPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(sasqPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(sasqPinPrefab);
         }
 
         // Passing false to SetParent keeps the prefab's local position, rotation and scale
@@ -40,11 +40,11 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(sasqPrefab4);
+        secretUnlockCharPanel4 = Instantiate(sasqPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
         // The unicycle shown is always the current selection, whatever character is on the panel.
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateGrim(bool calledFromThisScript)
@@ -53,25 +53,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(grimCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(grimCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(grimCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(grimCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(grimCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(grimCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(grimPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(grimPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(grimPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(grimPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(grimPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(grimPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(grimPrefab4);
+        secretUnlockCharPanel4 = Instantiate(grimPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateJack(bool calledFromThisScript)
@@ -80,25 +80,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(jackCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(jackCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(jackCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(jackCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(jackCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(jackCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(jackPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(jackPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(jackPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(jackPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(jackPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(jackPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(jackPrefab4);
+        secretUnlockCharPanel4 = Instantiate(jackPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateQueen(bool calledFromThisScript)
@@ -107,25 +107,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(queenCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(queenCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(queenCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(queenCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(queenCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(queenCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(queenPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(queenPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(queenPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(queenPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(queenPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(queenPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(queenPrefab4);
+        secretUnlockCharPanel4 = Instantiate(queenPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateKing(bool calledFromThisScript)
@@ -134,25 +134,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(kingCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(kingCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(kingCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(kingCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(kingCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(kingCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(kingPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(kingPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(kingPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(kingPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(kingPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(kingPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(kingPrefab4);
+        secretUnlockCharPanel4 = Instantiate(kingPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateSharksuit(bool calledFromThisScript)
@@ -161,25 +161,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(sharksuitCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(sharksuitCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(sharksuitCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(sharksuitCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(sharksuitCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(sharksuitCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(sharksuitPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(sharksuitPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(sharksuitPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(sharksuitPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(sharksuitPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(sharksuitPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(sharksuitPrefab4);
+        secretUnlockCharPanel4 = Instantiate(sharksuitPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateCouch(bool calledFromThisScript)
@@ -188,25 +188,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(couchCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(couchCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(couchCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(couchCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(couchCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(couchCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(couchPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(couchPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(couchPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(couchPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(couchPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(couchPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(couchPrefab4);
+        secretUnlockCharPanel4 = Instantiate(couchPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateFlick(bool calledFromThisScript)
@@ -215,25 +215,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(flickCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(flickCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(flickCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(flickCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(flickCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(flickCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(flickPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(flickPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(flickPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(flickPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(flickPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(flickPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(flickPrefab4);
+        secretUnlockCharPanel4 = Instantiate(flickPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateArmchair(bool calledFromThisScript)
@@ -242,25 +242,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(armchairCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(armchairCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(armchairCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(armchairCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(armchairCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(armchairCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(armchairPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(armchairPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(armchairPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(armchairPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(armchairPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(armchairPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(armchairPrefab4);
+        secretUnlockCharPanel4 = Instantiate(armchairPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateBinge(bool calledFromThisScript)
@@ -269,25 +269,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(bingeCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(bingeCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(bingeCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(bingeCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(bingeCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(bingeCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(bingePinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(bingePinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(bingePinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(bingePinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(bingePinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(bingePinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(bingePrefab4);
+        secretUnlockCharPanel4 = Instantiate(bingePrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateCritic(bool calledFromThisScript)
@@ -296,25 +296,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(criticCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(criticCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(criticCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(criticCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(criticCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(criticCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(criticPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(criticPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(criticPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(criticPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(criticPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(criticPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(criticPrefab4);
+        secretUnlockCharPanel4 = Instantiate(criticPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
     public void InstantiateActress(bool calledFromThisScript)
@@ -323,25 +323,25 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         if (calledFromThisScript == true)
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(actressCurrentPinSelection);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(actressCurrentPinSelection);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(actressCurrentPinSelection);
+            secretUnlockCharPanelPin1 = Instantiate(actressCurrentPinSelection);
+            secretUnlockCharPanelPin2 = Instantiate(actressCurrentPinSelection);
+            secretUnlockCharPanelPin3 = Instantiate(actressCurrentPinSelection);
         }
         else
         {
-            secretUnlockCharPanelPin1 = (GameObject)Instantiate(actressPinPrefab);
-            secretUnlockCharPanelPin2 = (GameObject)Instantiate(actressPinPrefab);
-            secretUnlockCharPanelPin3 = (GameObject)Instantiate(actressPinPrefab);
+            secretUnlockCharPanelPin1 = Instantiate(actressPinPrefab);
+            secretUnlockCharPanelPin2 = Instantiate(actressPinPrefab);
+            secretUnlockCharPanelPin3 = Instantiate(actressPinPrefab);
         }
 
         secretUnlockCharPanelPin1.transform.SetParent(secretUnlockCharPanelPHPin1.transform, false);
         secretUnlockCharPanelPin2.transform.SetParent(secretUnlockCharPanelPHPin2.transform, false);
         secretUnlockCharPanelPin3.transform.SetParent(secretUnlockCharPanelPHPin3.transform, false);
 
-        secretUnlockCharPanel4 = (GameObject)Instantiate(actressPrefab4);
+        secretUnlockCharPanel4 = Instantiate(actressPrefab4);
         secretUnlockCharPanel4.transform.SetParent(secretUnlockCharPanelPHChar4.transform, false);
 
-        secretUnlockCharPanelUni4 = (GameObject)Instantiate(currentUnicyclePrefabSelection);
+        secretUnlockCharPanelUni4 = Instantiate(currentUnicyclePrefabSelection);
         secretUnlockCharPanelUni4.transform.SetParent(secretUnlockCharPanelPHUni4.transform, false);
     }
 

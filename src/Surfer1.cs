@@ -307,7 +307,7 @@ public class Surfer1 : MonoBehaviour {
 	void Explosion(Transform otherObjectTransform) {
 		explosionOfObject = Instantiate (cubeForCarExplosion,
 			new Vector3 (transPos.x, transPos.y - 0.1f, transPos.z - 0.15f),
-			Quaternion.Euler (0f, 0f, 0f)) as GameObject;
+			Quaternion.Euler (0f, 0f, 0f));
 		explosionOfObjectBoxCollider = explosionOfObject.GetComponent <BoxCollider> ();
 		// The collider is turned off after 0.5 s so the cube cannot keep colliding once launched.
 		Invoke ("RemoveBoxColliderFromExplosion", 0.5f);

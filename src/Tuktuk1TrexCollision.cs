@@ -66,7 +66,7 @@ public class Tuktuk1TrexCollision : MonoBehaviour {
 			// fireGO is only null here after CheckAndReset destroyed it, so a second hit before
 			// reset keeps a single fire and a single pair of repeating invokes.
 			if (!fireGO) {
-				fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0)) as GameObject;
+				fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0));
 				InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 				// Reset checks begin one second later, giving the wreck time to move before its
 				// position is tested.
@@ -93,7 +93,7 @@ public class Tuktuk1TrexCollision : MonoBehaviour {
 				transPos = transform.position;
 				Instantiate (explosion, new Vector3 (transPos.x, transPos.y+0.5f, transPos.z), transform.rotation);
 				if (!fireGO) {
-					fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0)) as GameObject;
+					fireGO = Instantiate (fire, new Vector3 (transPos.x, transPos.y + 0.05f, transPos.z), Quaternion.Euler (270, 0, 0));
 					InvokeRepeating("UpdateFireLocation", 0, 0.02f);
 					InvokeRepeating("CheckAndReset", 1, 0.2f);
 				}
