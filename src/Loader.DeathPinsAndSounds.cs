@@ -320,7 +320,7 @@ public partial class Loader : MonoBehaviour
 
 		// There are 24 slots, 0..23, to match the Bullet0PH..Bullet23PH cases below. Changing the
 		// pool size means changing both.
-		if (bulletCounter >= 24) {
+		if (bulletCounter >= bulletsPHArrayLength) {
 			bulletCounter = 0;
 		}
 	}

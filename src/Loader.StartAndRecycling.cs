@@ -345,7 +345,7 @@ public partial class Loader : MonoBehaviour {
 
             // The flight ends 22 units ahead of the player, and the plane snaps back to its local
             // start pose.
-            if(airplaneGO.transform.position.z > (playerZPositionFloat + 22))
+            if(airplaneGO.transform.position.z > (playerZPositionFloat + airplaneForwardBuffer))
             {
                 airplaneMoving = false;
                 airplaneGO.transform.localPosition = airplaneStartingLocalPosition;
