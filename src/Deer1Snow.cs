@@ -426,10 +426,10 @@ public class Deer1Snow : MonoBehaviour
 
         // Scales every force range by half. Example: a default y range of 3800 to 4800 becomes
         // 1900 to 2400.
-        float i = 0.5f;
-        rand0_x = Random.Range(-150*i, 50*i);
-        rand0_y = Random.Range(3800*i, 4800*i);
-        rand0_z = Random.Range(1800 * i, 2200*i);
+        float forceScale = 0.5f;
+        rand0_x = Random.Range(-150*forceScale, 50*forceScale);
+        rand0_y = Random.Range(3800*forceScale, 4800*forceScale);
+        rand0_z = Random.Range(1800 * forceScale, 2200*forceScale);
 
         // Reads the player's steering state at the moment of the hit, so the fling follows where
         // the player was heading. Later checks override earlier ones.
@@ -440,24 +440,24 @@ public class Deer1Snow : MonoBehaviour
 
         if (needToSpeedUp == true)
         {
-            rand0_y = Random.Range(5200 * i, 6500 * i);
-            rand0_z = Random.Range(2500 * i, 3200 * i);
+            rand0_y = Random.Range(5200 * forceScale, 6500 * forceScale);
+            rand0_z = Random.Range(2500 * forceScale, 3200 * forceScale);
         }
 
         if (needToSlowDown == true)
         {
-            rand0_y = Random.Range(2500*i, 3500 * i);
-            rand0_z = Random.Range(1500 * i, 1700 * i);
+            rand0_y = Random.Range(2500*forceScale, 3500 * forceScale);
+            rand0_z = Random.Range(1500 * forceScale, 1700 * forceScale);
         }
 
         if (needToBeRotatedLeft == true)
         {
-            rand0_x = Random.Range(-1000 * i, -700 * i);
+            rand0_x = Random.Range(-1000 * forceScale, -700 * forceScale);
         }
 
         if (needToBeRotatedRight == true)
         {
-            rand0_x = Random.Range(200 * i, 300 * i);
+            rand0_x = Random.Range(200 * forceScale, 300 * forceScale);
         }
 
         // The force is applied at height 0.15, not at the cube centre, so the cube also spins.

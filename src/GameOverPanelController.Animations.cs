@@ -103,9 +103,9 @@ public partial class GameOverPanelController : MonoBehaviour
 			
 			// Integer Range excludes the max, so the roll is 1-7. Odds are 250: 2/7, 300: 2/7,
 			// 400: 3/7. The default case is never reached.
-			int coinsFromFreeGift = UnityEngine.Random.Range(1, 8);
+			int freeGiftRoll = UnityEngine.Random.Range(1, 8);
 			
-			switch(coinsFromFreeGift){
+			switch(freeGiftRoll){
 			case 1 :
 				numberOfCoinsToAdd = 250;
 				break;

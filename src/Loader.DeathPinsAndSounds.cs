@@ -32,8 +32,8 @@ public partial class Loader : MonoBehaviour
         float xRandomForcePinActivateRagdoll = Random.Range (-20, 20);
         // Becomes the Y (upward) part of the push on the unseen body, so that body gets no upward
         // force.
-        float zRandomForcePinActivateRagdoll = 0;
-        float yRandomForcePinActivateRagdoll = Random.Range (130, 250);
+        float yRandomForcePinActivateRagdoll = 0;
+        float zRandomForcePinActivateRagdoll = Random.Range (130, 250);
         const int cNoForwardRandomForceRangeMin = 100;
         const int cNoForwardRandomForceRangeMax = 150;
         const int cSpeedingUpForwardRandomForceRangeMin = 250;
@@ -66,7 +66,7 @@ public partial class Loader : MonoBehaviour
         if (needToSpeedUp == true) {
 
             // Raises the forward (Z) push on the unseen body to 250..349.
-            yRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
             force1RangeUpward1 = Random.Range (70, 120);
             force1RangeForward1 = Random.Range (40, 60);
             force2RangeUpward2 = Random.Range (100, 150);
@@ -77,7 +77,7 @@ public partial class Loader : MonoBehaviour
 
 		if (needToSlowDown == true) {
 
-            yRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
             force1RangeUpward1 = Random.Range (50, 70);
             force1RangeForward1 = Random.Range (10, 30);
             force2RangeUpward2 = Random.Range (50, 70);
@@ -114,7 +114,7 @@ public partial class Loader : MonoBehaviour
 		// This block must stay after the single-flag blocks so it wins.
 		if ((needToSpeedUp == true) && (needToLeft == true)) {
 
-            yRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
             xRandomForcePinActivateRagdoll = Random.Range (-300, -200);
 
             force1RangeRight1 = Random.Range (-80, -45);
@@ -130,7 +130,7 @@ public partial class Loader : MonoBehaviour
 
 		if ((needToSpeedUp == true) && (needToRight == true)) {
 
-            yRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cSpeedingUpForwardRandomForceRangeMin, cSpeedingUpForwardRandomForceRangeMax);
             xRandomForcePinActivateRagdoll = Random.Range (200, 300);
 
             force1RangeRight1 = Random.Range (-40, -5);
@@ -147,7 +147,7 @@ public partial class Loader : MonoBehaviour
 		// Slowing while turning narrows the sideways push to 100..149 in size.
 		if ((needToSlowDown == true) && (needToLeft == true)) {
 
-            yRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
             xRandomForcePinActivateRagdoll = Random.Range (-150, -100);
 
             force1RangeRight1 = Random.Range (-80, -45);
@@ -163,7 +163,7 @@ public partial class Loader : MonoBehaviour
 
 		if ((needToSlowDown == true) && (needToRight == true)) {
 
-            yRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
+            zRandomForcePinActivateRagdoll = Random.Range (cNoForwardRandomForceRangeMin, cNoForwardRandomForceRangeMax);
             xRandomForcePinActivateRagdoll = Random.Range (100, 150);
 
             force1RangeRight1 = Random.Range (-40, -5);
@@ -180,7 +180,7 @@ public partial class Loader : MonoBehaviour
 
         // Built as (x, z, y), so the value named y drives the world Z (forward) push and the value
         // named z drives the upward push.
-        explosionInvisibleForceRB.AddForceAtPosition (new Vector3 (xRandomForcePinActivateRagdoll, zRandomForcePinActivateRagdoll, yRandomForcePinActivateRagdoll), explosionInvisibleForce.transform.position);
+        explosionInvisibleForceRB.AddForceAtPosition (new Vector3 (xRandomForcePinActivateRagdoll, yRandomForcePinActivateRagdoll, zRandomForcePinActivateRagdoll), explosionInvisibleForce.transform.position);
         // After 0.4 s the unseen body is switched off, so it only pushes during the first moments
         // of the crash.
         Invoke("TurnOffInvisibleForce", 0.4f);

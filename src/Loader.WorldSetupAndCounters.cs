@@ -560,10 +560,10 @@ public partial class Loader : MonoBehaviour {
 		Destroy(lane6WO1Preload);
 
 		//This detects if the audio is off and turns it off
-		soundsOff = PlayerPrefs.GetInt("Muted", 1);
+		soundsOn = PlayerPrefs.GetInt("Muted", 1);
 		// The key is named "Muted", but 0 here means sound off and any other value means sound on.
 		// A missing key defaults to 1, so a fresh install starts with full volume.
-		if (soundsOff == 0) {
+		if (soundsOn == 0) {
 			AudioListener.volume = 0;
 		}
 		else {

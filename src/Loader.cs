@@ -1871,7 +1871,7 @@ public partial class Loader : MonoBehaviour {
     /// <summary>
     /// Stored as an int rather than a bool.
     /// </summary>
-    int soundsOff; 
+    int soundsOn; 
 
     /* Array variables */
     Rigidbody meteor1RB;

@@ -360,7 +360,7 @@ public class Motorcycle : MonoBehaviour
 
     /// <summary>
     /// Launches an invisible cube with a random force to fling the player; the ranges are halved by
-    /// i, so the default upward force is 1900 to 2400.
+    /// forceScale, so the default upward force is 1900 to 2400.
     /// </summary>
     private void Explosion( Transform otherObjectTransform )
     {
@@ -373,10 +373,10 @@ public class Motorcycle : MonoBehaviour
         explosionOfObjectRB = explosionOfObject.AddComponent<Rigidbody>();
         explosionOfObjectRB.mass = 5f;
 
-        float i = 0.5f;
-        rand0_x = Random.Range((-150f * i), (50f * i));
-        rand0_y = Random.Range((3800f * i), (4800f * i));
-        rand0_z = Random.Range((1800f * i), (2200f * i));
+        float forceScale = 0.5f;
+        rand0_x = Random.Range((-150f * forceScale), (50f * forceScale));
+        rand0_y = Random.Range((3800f * forceScale), (4800f * forceScale));
+        rand0_z = Random.Range((1800f * forceScale), (2200f * forceScale));
 
         // The player's current steering state picks the ranges; a later check overrides an earlier
         // one on the same axis.
@@ -387,24 +387,24 @@ public class Motorcycle : MonoBehaviour
 
         if (needToSpeedUp)
         {
-            rand0_y = Random.Range((5200f * i), (6500f * i));
-            rand0_z = Random.Range((2500f * i), (3200f * i));
+            rand0_y = Random.Range((5200f * forceScale), (6500f * forceScale));
+            rand0_z = Random.Range((2500f * forceScale), (3200f * forceScale));
         }
 
         if (needToSlowDown)
         {
-            rand0_y = Random.Range((2500f * i), (3500f * i));
-            rand0_z = Random.Range((1500f * i), (1700f * i));
+            rand0_y = Random.Range((2500f * forceScale), (3500f * forceScale));
+            rand0_z = Random.Range((1500f * forceScale), (1700f * forceScale));
         }
 
         if (needToBeRotatedLeft)
         {
-            rand0_x = Random.Range((-1000f * i), (-700f * i));
+            rand0_x = Random.Range((-1000f * forceScale), (-700f * forceScale));
         }
 
         if (needToBeRotatedRight)
         {
-            rand0_x = Random.Range((200f * i), (300f * i));
+            rand0_x = Random.Range((200f * forceScale), (300f * forceScale));
         }
 
         // The force is applied at height 0.15 under the cube, off its centre, so it spins as it

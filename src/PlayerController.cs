@@ -58,7 +58,7 @@ public class PlayerController : MonoBehaviour
 
     private Vector3 moveDirection;
     private Vector3 playerPos;
-    float gravityVar = -9.81f;
+    float fallSpeedLimit = -9.81f;
     private float lastMoveDirectionY;
 
     private bool touchTurnedOn;
@@ -369,7 +369,7 @@ public class PlayerController : MonoBehaviour
             moveDirection.z *= moveSpeed * speedMultiple;
 
             // Apply custom gravity until the fall speed limit is reached
-            if (moveDirection.y > gravityVar)
+            if (moveDirection.y > fallSpeedLimit)
             {
                 moveDirection.y -= 30f * Time.deltaTime;
             }
