@@ -37,8 +37,7 @@ public partial class GameOverPanelController : MonoBehaviour
 			PlayerPrefs.Save ();
 		}
 
-		long temp = Convert.ToInt64(PlayerPrefs.GetString("lastGiftTime", string.Empty));
-		lastGiftTime = DateTime.FromBinary(temp);
+		lastGiftTime = DateTime.FromBinary(Convert.ToInt64(PlayerPrefs.GetString("lastGiftTime", string.Empty)));
 
 		difference = currentTime.Subtract(lastGiftTime);
 
@@ -231,8 +230,7 @@ public partial class GameOverPanelController : MonoBehaviour
 		coinTextRef.CoinTextUpdate(coinsCountUpdated);
 		
 		//Coins since download
-		int coinsTotalSinceDownloadGO = CoinStuff.coinsTotalSinceDownload + coinNumber;
-		CoinStuff.coinsTotalSinceDownload = coinsTotalSinceDownloadGO;
+		CoinStuff.coinsTotalSinceDownload = CoinStuff.coinsTotalSinceDownload + coinNumber;
 		
 		loaderRef.CoinGiftOrRewardOrCoinsPurchase(0);
 		loaderRef.SerializeSecretUnlockVariablesSave();

@@ -18,14 +18,12 @@ public partial class Loader : MonoBehaviour
         // This extra pin copy is never shown. It only exists to shove the real pins and the
         // unicycle when it collides with them.
         explosionInvisibleForce = Instantiate (pinSelection, new Vector3 (pin1Placeholder.transform.position.x, pin1Placeholder.transform.position.y, pin1Placeholder.transform.position.z), Quaternion.Euler (20f, 0, 10f)); // invisible object for the physics push force
-        Renderer explosionInvisibleForceRenderer = explosionInvisibleForce.GetComponent<Renderer> ();
-        explosionInvisibleForceRenderer.enabled = false;
+        explosionInvisibleForce.GetComponent<Renderer> ().enabled = false;
         // Rigidbody and convex MeshCollider are added here at runtime, so the pin prefab itself
         // needs neither. A convex collider is needed for a non-kinematic Rigidbody to collide.
         Rigidbody explosionInvisibleForceRB = explosionInvisibleForce.AddComponent<Rigidbody> ();
         explosionInvisibleForceRB.mass = 0.6f;
-        MeshCollider explosionInvisibleForceMC = explosionInvisibleForce.AddComponent<MeshCollider> ();
-        explosionInvisibleForceMC.convex = true;
+        explosionInvisibleForce.AddComponent<MeshCollider> ().convex = true;
 
         // Integer Random.Range excludes its max, so this gives -20..19. The same holds for every
         // range below; for example (130, 250) gives 130..249.
@@ -211,8 +209,7 @@ public partial class Loader : MonoBehaviour
         uni1DeathScenario.tag = "BulletAfterDied";
         Rigidbody uniPHRB = uni1DeathScenario.AddComponent<Rigidbody>();
         uniPHRB.mass = 0.3f;
-        MeshCollider uniPHMC = uni1DeathScenario.AddComponent<MeshCollider>();
-        uniPHMC.convex = true;
+        uni1DeathScenario.AddComponent<MeshCollider>().convex = true;
         float ForceUpDown1 = Random.Range(-25, 25);
         float ForceUpDown2 = Random.Range (0, 15);
         float ForceUpDown3 = Random.Range (-50,-95);

@@ -156,8 +156,7 @@ public class PlusPanelController : MonoBehaviour
             StartCoroutine("SuccessWatchingAd");
             int newValue = CoinStuff.coinCount + coinReward;
             CoinStuff.coinCount = newValue;
-            int newTotalSinceDownload = CoinStuff.coinsTotalSinceDownload + coinReward;
-            CoinStuff.coinsTotalSinceDownload = newTotalSinceDownload;
+            CoinStuff.coinsTotalSinceDownload = CoinStuff.coinsTotalSinceDownload + coinReward;
             #pragma warning disable 0618
             CoinStuff.CoinStuffSave();
             #pragma warning restore 0618

@@ -91,8 +91,7 @@ public class PreScene1Controller : MonoBehaviour
     void VolumeSet()
     {
         // 0 means muted; the default of 1 means sound on.
-        int soundOrNo = PlayerPrefs.GetInt("Muted", 1);
-        if (soundOrNo == 0)
+        if (PlayerPrefs.GetInt("Muted", 1) == 0)
         {
             AudioListener.volume = 0;
         }

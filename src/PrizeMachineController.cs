@@ -478,8 +478,7 @@ public class PrizeMachineController : MonoBehaviour
         gameOverPanel.SetActive(false);
 
         //Snap scrollbar back to default position.
-        Vector2 positionOne = new Vector2(previousGiftSelection * -90, scrollPanel1.localPosition.y);
-        scrollPanel1.localPosition = positionOne;
+        scrollPanel1.localPosition = new Vector2(previousGiftSelection * -90, scrollPanel1.localPosition.y);
 
         // This needs a fresh set each time. DestroyPrizeMachineObjects removes every machine
         // object after a run, and ReloadPrizeMachineButtonPress comes back through here.
@@ -3042,16 +3041,14 @@ public class PrizeMachineController : MonoBehaviour
                     float curY = giftsArray[i].GetComponent<RectTransform>().anchoredPosition.y;
                     // The gift moves by the length of the whole row. With 23 buttons 90 apart,
                     // that is 2070 units.
-                    Vector2 newAnchoredPos = new Vector2(curX + (giftsArrayLength * buttonDistance1), curY);
-                    giftsArray[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;
+                    giftsArray[i].GetComponent<RectTransform>().anchoredPosition = new Vector2(curX + (giftsArrayLength * buttonDistance1), curY);
                 }
 
                 if (distanceToReposition[i] < -14)
                 {
                     float curX = giftsArray[i].GetComponent<RectTransform>().anchoredPosition.x;
                     float curY = giftsArray[i].GetComponent<RectTransform>().anchoredPosition.y;
-                    Vector2 newAnchoredPos = new Vector2(curX - (giftsArrayLength * buttonDistance1), curY);
-                    giftsArray[i].GetComponent<RectTransform>().anchoredPosition = newAnchoredPos;
+                    giftsArray[i].GetComponent<RectTransform>().anchoredPosition = new Vector2(curX - (giftsArrayLength * buttonDistance1), curY);
                 }
             }
 
@@ -3085,9 +3082,7 @@ public class PrizeMachineController : MonoBehaviour
         // This is frame-rate dependent easing: each frame closes Time.deltaTime * 10 of the
         // remaining gap. At 60 fps that is about 17% per frame.
         float newX = Mathf.Lerp(scrollPanel1.anchoredPosition.x, position, Time.deltaTime * 10f);
-        Vector2 newPosition = new Vector2(newX, scrollPanel1.anchoredPosition.y);
-
-        scrollPanel1.anchoredPosition = newPosition;
+        scrollPanel1.anchoredPosition = new Vector2(newX, scrollPanel1.anchoredPosition.y);
     }
 
     public void StartDrag1()

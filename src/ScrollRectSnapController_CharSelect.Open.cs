@@ -63,12 +63,10 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour
 
         charCountText.gameObject.SetActive(true);
         //snapPages for character select
-        Vector2 xPos4 = new Vector2(previousCharacterSelection * -150, scrollPanel.transform.localPosition.y);
-        scrollPanel.transform.localPosition = xPos4;
+        scrollPanel.transform.localPosition = new Vector2(previousCharacterSelection * -150, scrollPanel.transform.localPosition.y);
         // Same 150-unit page width for the unicycle strip. For example, saved unicycle 2 gives x =
         // -300.
-        Vector2 xPosUniSelect = new Vector2(previousUnicycleSelection * -150, unicycleScrollPanel.transform.localPosition.y);
-        unicycleScrollPanel.transform.localPosition = xPosUniSelect;
+        unicycleScrollPanel.transform.localPosition = new Vector2(previousUnicycleSelection * -150, unicycleScrollPanel.transform.localPosition.y);
 
         // Runs immediately and then once per second. Like the invoke above, it is looked up by
         // name and is added again on each opening.
