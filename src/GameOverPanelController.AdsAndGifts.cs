@@ -598,8 +598,8 @@ public partial class GameOverPanelController : MonoBehaviour {
     public void FreeGiftButtonPress()
     {
         pressedGiftButton = true;
-        // The repeating timer check is stopped first so that it cannot run during the claim. Line
-        // 562 starts it again with a fresh schedule.
+        // The repeating timer check is stopped first so that it cannot run during the claim. The
+        // InvokeRepeating below starts it again with a fresh schedule.
         CancelInvoke("GiftTimerCheck");
         freeGiftButton.SetActive(false);
         freeGiftText.SetActive(false);

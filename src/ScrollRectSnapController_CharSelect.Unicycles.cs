@@ -48,7 +48,7 @@ public partial class ScrollRectSnapController_CharSelect : MonoBehaviour {
 					SetAllJugglingObjects(); //changes the jug objs
 				}
 			}
-			// Line 18 already guarantees the current style differs from 2 here, so the inner check
+			// The changed-style check above already guarantees the current style differs from 2 here, so the inner check
 			// only narrows it to grey or wood.
 			if(previouslyDisplayedUnicycle==2){ //(has to have changed now to get here)
 				if(currentlyDisplayedUnicycle==0 || currentlyDisplayedUnicycle==1){
